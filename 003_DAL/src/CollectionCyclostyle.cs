@@ -1,6 +1,5 @@
 using System.Data;
 using System.Web;
-using System.Web.Security;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using Model;
