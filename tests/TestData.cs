@@ -1,0 +1,33 @@
+using System;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Backend.Tests
+{
+    /// <summary>
+    /// 测试数据：通过 BLLFactory 添加的书和类别
+    /// </summary>
+    static class TestData
+    {
+        /// <summary>
+        /// 新建一个类别，返回其编号
+        /// </summary>
+        public static int NewCategory()
+        {
+            return BLLFactory.BusinessLogic.CreateCategoryManager().AddCategory(new Model.CategoryManager(0, 0, "测试类别", true));
+        }
+
+        /// <summary>
+        /// 添加一本书名唯一的书，再按书名取回它
+        /// </summary>
+        public static Model.Book AddBook(string userName = "读者", int bigCategoryId = 0, int smallCategoryId = 0, int totalClick = 0, int recommendedNum = 0, int collectionNum = 0)
+        {
+            string name = "书" + Guid.NewGuid().ToString("N");
+            IBLL.IBook books = BLLFactory.BusinessLogic.CreateBook();
+            Assert.Equal(1, books.AddBook(new Model.Book(0, name, userName + "著", userName, "cover.jpg", "主角", 0, "连载", "原创", "授权",
+                totalClick, 0, 0, 0, recommendedNum, bigCategoryId, smallCategoryId, 0, collectionNum, "简介", new DateTime(2012, 12, 1, 8, 30, 0))));
+            return books.GetBookWithTitle(name)[0];
+        }
+    }
+}
