@@ -338,4 +338,278 @@ BEGIN
     SELECT COUNT(*) FROM FavouriteBook f WHERE f.UserName = UserName AND f.BookId = BookId;
 END//
 
+-- ---------------------------------------------------------------- 章节 Sections
+CREATE TABLE Sections (
+    SectionId INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    VolumeId INT NOT NULL,
+    SectionTitle VARCHAR(200) NOT NULL,
+    CharNum INT NOT NULL DEFAULT 0,
+    Contents MEDIUMTEXT NOT NULL,
+    AddTime DATETIME NOT NULL,
+    StateAudit INT NOT NULL DEFAULT 0
+)//
+
+CREATE PROCEDURE Dradefen_SelectAllSections(startIndex INT, endIndex INT, docount BOOLEAN)
+BEGIN
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY s.SectionId DESC) AS RowNumber, s.* FROM Sections s) t
+    WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
+    IF docount THEN
+        SELECT COUNT(*) FROM Sections s;
+    END IF;
+END//
+
+CREATE PROCEDURE Dradefen_SelectSectionsById(SectionId INT)
+BEGIN
+    SELECT s.* FROM Sections s WHERE s.SectionId = SectionId;
+END//
+
+-- 书的各集中的章节
+CREATE PROCEDURE Dradefen_SelectSectionsByBookId(BookId INT, startIndex INT, endIndex INT, docount BOOLEAN)
+BEGIN
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY s.SectionId DESC) AS RowNumber, s.* FROM Sections s JOIN Volume v ON v.VolumeId = s.VolumeId WHERE v.BookId = BookId) t
+    WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
+    IF docount THEN
+        SELECT COUNT(*) FROM Sections s JOIN Volume v ON v.VolumeId = s.VolumeId WHERE v.BookId = BookId;
+    END IF;
+END//
+
+CREATE PROCEDURE Dradefen_SelectSectionsByVolumeIdNotPager(VolumeId INT)
+BEGIN
+    SELECT s.* FROM Sections s WHERE s.VolumeId = VolumeId ORDER BY s.SectionId DESC;
+END//
+
+CREATE PROCEDURE Dradefen_SelectSectionsByvolumeId(VolumeId INT, startIndex INT, endIndex INT, docount BOOLEAN)
+BEGIN
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY s.SectionId DESC) AS RowNumber, s.* FROM Sections s WHERE s.VolumeId = VolumeId) t
+    WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
+    IF docount THEN
+        SELECT COUNT(*) FROM Sections s WHERE s.VolumeId = VolumeId;
+    END IF;
+END//
+
+CREATE PROCEDURE Dradefen_SelectSectionsByStateAudit(StateAudit INT, startIndex INT, endIndex INT, docount BOOLEAN)
+BEGIN
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY s.SectionId DESC) AS RowNumber, s.* FROM Sections s WHERE s.StateAudit = StateAudit) t
+    WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
+    IF docount THEN
+        SELECT COUNT(*) FROM Sections s WHERE s.StateAudit = StateAudit;
+    END IF;
+END//
+
+CREATE PROCEDURE Dradefen_InsertSections(VolumeId INT, SectionTitle VARCHAR(200), CharNum INT, Contents MEDIUMTEXT, AddTime DATETIME, StateAudit INT)
+BEGIN
+    INSERT INTO Sections (VolumeId, SectionTitle, CharNum, Contents, AddTime, StateAudit) VALUES (VolumeId, SectionTitle, CharNum, Contents, AddTime, StateAudit);
+END//
+
+CREATE PROCEDURE Dradefen_UpdateSections(SectionId INT, VolumeId INT, SectionTitle VARCHAR(200), CharNum INT, Contents MEDIUMTEXT, AddTime DATETIME, StateAudit INT)
+BEGIN
+    UPDATE Sections s SET s.VolumeId = VolumeId, s.SectionTitle = SectionTitle, s.CharNum = CharNum, s.Contents = Contents, s.AddTime = AddTime, s.StateAudit = StateAudit
+    WHERE s.SectionId = SectionId;
+END//
+
+CREATE PROCEDURE Dradefen_DeleteSections(SectionId INT)
+BEGIN
+    DELETE FROM Sections WHERE Sections.SectionId = SectionId;
+END//
+
+-- 添加时间在 startTime 到 endTime 之间的章节(时间以文本传入)
+CREATE PROCEDURE Dradefen_SelectSectionToday(startTime VARCHAR(50), endTime VARCHAR(50))
+BEGIN
+    SELECT s.* FROM Sections s WHERE s.AddTime BETWEEN CAST(startTime AS DATETIME) AND CAST(endTime AS DATETIME) ORDER BY s.SectionId DESC;
+END//
+
+CREATE PROCEDURE Dradefen_SelectSectionTodayTop(startTime VARCHAR(50), endTime VARCHAR(50), Count INT)
+BEGIN
+    SELECT s.* FROM Sections s WHERE s.AddTime BETWEEN CAST(startTime AS DATETIME) AND CAST(endTime AS DATETIME) ORDER BY s.SectionId DESC LIMIT Count;
+END//
+
+-- ---------------------------------------------------------------- 评论 Comments
+CREATE TABLE Comments (
+    CommentsId INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    BookId INT NOT NULL,
+    CommentTitle VARCHAR(200) NOT NULL,
+    PostUser VARCHAR(100) NOT NULL,
+    Content TEXT NOT NULL,
+    IsAudit BOOLEAN NOT NULL DEFAULT 0,
+    PostTime DATETIME NOT NULL,
+    IsHighlights BOOLEAN NOT NULL DEFAULT 0,
+    IsTop BOOLEAN NOT NULL DEFAULT 0
+)//
+
+CREATE PROCEDURE Dradefen_SelectAllComments(startIndex INT, endIndex INT, docount BOOLEAN)
+BEGIN
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY c.CommentsId DESC) AS RowNumber, c.* FROM Comments c) t
+    WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
+    IF docount THEN
+        SELECT COUNT(*) FROM Comments c;
+    END IF;
+END//
+
+CREATE PROCEDURE Dradefen_SelectCommentsByBookId(BookId INT, startIndex INT, endIndex INT, docount BOOLEAN)
+BEGIN
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY c.CommentsId DESC) AS RowNumber, c.* FROM Comments c WHERE c.BookId = BookId) t
+    WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
+    IF docount THEN
+        SELECT COUNT(*) FROM Comments c WHERE c.BookId = BookId;
+    END IF;
+END//
+
+CREATE PROCEDURE Dradefen_SelectCommentsCountByBookId(BookId INT)
+BEGIN
+    SELECT COUNT(*) FROM Comments c WHERE c.BookId = BookId;
+END//
+
+CREATE PROCEDURE Dradefen_GetCommentsCount()
+BEGIN
+    SELECT COUNT(*) FROM Comments;
+END//
+
+CREATE PROCEDURE Dradefen_InsertComments(BookId INT, CommentTitle VARCHAR(200), PostUser VARCHAR(100), Content TEXT, IsAudit BOOLEAN, PostTime DATETIME, IsHighlights BOOLEAN, IsTop BOOLEAN)
+BEGIN
+    INSERT INTO Comments (BookId, CommentTitle, PostUser, Content, IsAudit, PostTime, IsHighlights, IsTop) VALUES (BookId, CommentTitle, PostUser, Content, IsAudit, PostTime, IsHighlights, IsTop);
+END//
+
+CREATE PROCEDURE Dradefen_UpdateCommentsById(CommentsId INT, BookId INT, CommentTitle VARCHAR(200), PostUser VARCHAR(100), Content TEXT, IsAudit BOOLEAN, PostTime DATETIME, IsHighlights BOOLEAN, IsTop BOOLEAN)
+BEGIN
+    UPDATE Comments c SET c.BookId = BookId, c.CommentTitle = CommentTitle, c.PostUser = PostUser, c.Content = Content, c.IsAudit = IsAudit, c.PostTime = PostTime, c.IsHighlights = IsHighlights, c.IsTop = IsTop
+    WHERE c.CommentsId = CommentsId;
+END//
+
+CREATE PROCEDURE Dradefen_DeleteComments(CommentsId INT)
+BEGIN
+    DELETE FROM Comments WHERE Comments.CommentsId = CommentsId;
+END//
+
+CREATE PROCEDURE Dradefen_CommentsTop(CommentsId INT)
+BEGIN
+    UPDATE Comments c SET c.IsTop = 1 WHERE c.CommentsId = CommentsId;
+END//
+
+CREATE PROCEDURE Dradefen_CommentsNotTop(CommentsId INT)
+BEGIN
+    UPDATE Comments c SET c.IsTop = 0 WHERE c.CommentsId = CommentsId;
+END//
+
+CREATE PROCEDURE Dradefen_CommentsAudit(CommentsId INT)
+BEGIN
+    UPDATE Comments c SET c.IsAudit = 1 WHERE c.CommentsId = CommentsId;
+END//
+
+CREATE PROCEDURE Dradefen_CommentsNotAudit(CommentsId INT)
+BEGIN
+    UPDATE Comments c SET c.IsAudit = 0 WHERE c.CommentsId = CommentsId;
+END//
+
+CREATE PROCEDURE Dradefen_CommentsHighlights(CommentsId INT)
+BEGIN
+    UPDATE Comments c SET c.IsHighlights = 1 WHERE c.CommentsId = CommentsId;
+END//
+
+CREATE PROCEDURE Dradefen_CommentsNotHighlights(CommentsId INT)
+BEGIN
+    UPDATE Comments c SET c.IsHighlights = 0 WHERE c.CommentsId = CommentsId;
+END//
+
+-- ---------------------------------------------------------------- 推荐类别 RedCategory
+CREATE TABLE RedCategory (
+    RedCategoryId INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    RedCategoryName VARCHAR(100) NOT NULL,
+    RedCategoryNum INT NOT NULL DEFAULT 0
+)//
+
+CREATE PROCEDURE Dradefen_SelectAllRecdCategory(startIndex INT, endIndex INT, docount BOOLEAN)
+BEGIN
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY r.RedCategoryId DESC) AS RowNumber, r.* FROM RedCategory r) t
+    WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
+    IF docount THEN
+        SELECT COUNT(*) FROM RedCategory r;
+    END IF;
+END//
+
+CREATE PROCEDURE Dradefen_SelectRedCategoryById(RecdCategoryId INT)
+BEGIN
+    SELECT r.* FROM RedCategory r WHERE r.RedCategoryId = RecdCategoryId;
+END//
+
+CREATE PROCEDURE Dradefen_InsertRedCategory(OUT ReturnId INT, RecdCategoryName VARCHAR(100), RecdCategoryNum INT)
+BEGIN
+    INSERT INTO RedCategory (RedCategoryName, RedCategoryNum) VALUES (RecdCategoryName, RecdCategoryNum);
+    SET ReturnId = LAST_INSERT_ID();
+END//
+
+CREATE PROCEDURE Dradefen_UpdateRedCategory(RecdCategoryId INT, RecdCategoryName VARCHAR(100), RecdCategoryNum INT)
+BEGIN
+    UPDATE RedCategory r SET r.RedCategoryName = RecdCategoryName, r.RedCategoryNum = RecdCategoryNum
+    WHERE r.RedCategoryId = RecdCategoryId;
+END//
+
+CREATE PROCEDURE Dradefen_DeleteRecCategory(RecdCategoryId INT)
+BEGIN
+    DELETE FROM RedCategory WHERE RedCategory.RedCategoryId = RecdCategoryId;
+END//
+
+CREATE PROCEDURE Dradefen_GetRecdCategoryCount()
+BEGIN
+    SELECT COUNT(*) FROM RedCategory;
+END//
+
+-- ---------------------------------------------------------------- 推荐图书 RecdBook
+CREATE TABLE RecdBook (
+    RecdBookId INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    RecdCategoryId INT NOT NULL,
+    BookId INT NOT NULL,
+    Sort INT NOT NULL DEFAULT 0,
+    RecdCategoryName VARCHAR(100) NOT NULL
+)//
+
+CREATE PROCEDURE Dradefen_SelectAllRecdBook(startIndex INT, endIndex INT, docount BOOLEAN)
+BEGIN
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY r.RecdBookId DESC) AS RowNumber, r.* FROM RecdBook r) t
+    WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
+    IF docount THEN
+        SELECT COUNT(*) FROM RecdBook r;
+    END IF;
+END//
+
+CREATE PROCEDURE Dradefen_SelectRecdBookById(RecdCategoryId INT, startIndex INT, endIndex INT, docount BOOLEAN)
+BEGIN
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY r.RecdBookId DESC) AS RowNumber, r.* FROM RecdBook r WHERE r.RecdCategoryId = RecdCategoryId) t
+    WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
+    IF docount THEN
+        SELECT COUNT(*) FROM RecdBook r WHERE r.RecdCategoryId = RecdCategoryId;
+    END IF;
+END//
+
+CREATE PROCEDURE Dradefen_SelectRecdBookByBookId(BookId INT)
+BEGIN
+    SELECT r.* FROM RecdBook r WHERE r.BookId = BookId;
+END//
+
+CREATE PROCEDURE Dradefen_SelectRecdBookByRecdBookId(RecdBookId INT)
+BEGIN
+    SELECT r.* FROM RecdBook r WHERE r.RecdBookId = RecdBookId;
+END//
+
+-- 推荐类别名称为 RecdCategory 的前 RecordCount 条，按 Sort 排列
+CREATE PROCEDURE Dradefen_SelectRecdBook(RecordCount INT, RecdCategory VARCHAR(100))
+BEGIN
+    SELECT r.* FROM RecdBook r WHERE r.RecdCategoryName = RecdCategory ORDER BY r.Sort, r.RecdBookId LIMIT RecordCount;
+END//
+
+CREATE PROCEDURE Dradefen_InsertRecdBook(RecdCategoryId INT, BookId INT, Sort INT, RecdCategoryName VARCHAR(100))
+BEGIN
+    INSERT INTO RecdBook (RecdCategoryId, BookId, Sort, RecdCategoryName) VALUES (RecdCategoryId, BookId, Sort, RecdCategoryName);
+END//
+
+CREATE PROCEDURE Dradefen_UpdateRecdBook(RecdBookId INT, RecdCategoryId INT, BookId INT, Sort INT, RecdCategoryName VARCHAR(100))
+BEGIN
+    UPDATE RecdBook r SET r.RecdCategoryId = RecdCategoryId, r.BookId = BookId, r.Sort = Sort, r.RecdCategoryName = RecdCategoryName
+    WHERE r.RecdBookId = RecdBookId;
+END//
+
+CREATE PROCEDURE Dradefen_DeleteRecdBook(RecdBookId INT)
+BEGIN
+    DELETE FROM RecdBook WHERE RecdBook.RecdBookId = RecdBookId;
+END//
+
 DELIMITER ;
