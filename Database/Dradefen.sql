@@ -612,4 +612,242 @@ BEGIN
     DELETE FROM RecdBook WHERE RecdBook.RecdBookId = RecdBookId;
 END//
 
+-- ---------------------------------------------------------------- 权限 Authority
+CREATE TABLE Authority (
+    AuthorityId INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    CategoryManagerId INT NOT NULL,
+    AuthorityName VARCHAR(100) NOT NULL
+)//
+
+CREATE PROCEDURE Dradefen_SelectAuthority(startIndex INT, endIndex INT, docount BOOLEAN)
+BEGIN
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY a.AuthorityId DESC) AS RowNumber, a.* FROM Authority a) t
+    WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
+    IF docount THEN
+        SELECT COUNT(*) FROM Authority a;
+    END IF;
+END//
+
+-- 某一类别(CategoryManagerId)的权限
+CREATE PROCEDURE Dradefen_SelectAuthorityById(CategoryId INT, startIndex INT, endIndex INT, docount BOOLEAN)
+BEGIN
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY a.AuthorityId DESC) AS RowNumber, a.* FROM Authority a WHERE a.CategoryManagerId = CategoryId) t
+    WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
+    IF docount THEN
+        SELECT COUNT(*) FROM Authority a WHERE a.CategoryManagerId = CategoryId;
+    END IF;
+END//
+
+CREATE PROCEDURE Dradefen_InsertAuthority(CategoryManagerId INT, AuthorityName VARCHAR(100))
+BEGIN
+    INSERT INTO Authority (CategoryManagerId, AuthorityName) VALUES (CategoryManagerId, AuthorityName);
+END//
+
+CREATE PROCEDURE Dradefen_UpdateAuthority(AuthorityId INT, CategoryManagerId INT, AuthorityName VARCHAR(100))
+BEGIN
+    UPDATE Authority a SET a.CategoryManagerId = CategoryManagerId, a.AuthorityName = AuthorityName
+    WHERE a.AuthorityId = AuthorityId;
+END//
+
+CREATE PROCEDURE Dradefen_DeleteAuthority(AuthorityId INT)
+BEGIN
+    DELETE FROM Authority WHERE Authority.AuthorityId = AuthorityId;
+END//
+
+-- ---------------------------------------------------------------- 会员组 MemberGroup
+CREATE TABLE MemberGroup (
+    MemberGroupId INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    MemberGroupName VARCHAR(100) NOT NULL,
+    DayRecTicket INT NOT NULL DEFAULT 0,
+    DayAdTicket INT NOT NULL DEFAULT 0,
+    LibraryCount INT NOT NULL DEFAULT 0,
+    PromoteScore INT NOT NULL DEFAULT 0,
+    Rating INT NOT NULL DEFAULT 0
+)//
+
+CREATE PROCEDURE Dradefen_SelectMemberGroup(startIndex INT, endIndex INT, docount BOOLEAN)
+BEGIN
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY m.MemberGroupId DESC) AS RowNumber, m.* FROM MemberGroup m) t
+    WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
+    IF docount THEN
+        SELECT COUNT(*) FROM MemberGroup m;
+    END IF;
+END//
+
+CREATE PROCEDURE Dradefen_SelectAllMemberGroup()
+BEGIN
+    SELECT m.* FROM MemberGroup m ORDER BY m.MemberGroupId DESC;
+END//
+
+CREATE PROCEDURE Dradefen_SelectMemberGroupById(MemberGroupId INT)
+BEGIN
+    SELECT m.* FROM MemberGroup m WHERE m.MemberGroupId = MemberGroupId;
+END//
+
+-- 下一级会员组：晋升积分比该组高的组中积分最小的一个
+CREATE PROCEDURE Dradefen_SelectNextMemberGroup(MemberGroupId INT)
+BEGIN
+    SELECT n.* FROM MemberGroup n JOIN MemberGroup m ON m.MemberGroupId = MemberGroupId
+    WHERE n.PromoteScore > m.PromoteScore ORDER BY n.PromoteScore, n.MemberGroupId LIMIT 1;
+END//
+
+CREATE PROCEDURE Dradefen_InsertMemberGroup(OUT ReturnId INT, MemberGroupName VARCHAR(100), DayRecTicket INT, DayAdTicket INT, LibraryCount INT, PromoteScore INT, Rating INT)
+BEGIN
+    INSERT INTO MemberGroup (MemberGroupName, DayRecTicket, DayAdTicket, LibraryCount, PromoteScore, Rating) VALUES (MemberGroupName, DayRecTicket, DayAdTicket, LibraryCount, PromoteScore, Rating);
+    SET ReturnId = LAST_INSERT_ID();
+END//
+
+CREATE PROCEDURE Dradefen_UpdateMemberGroup(MemberGroupId INT, MemberGroupName VARCHAR(100), DayRecTicket INT, DayAdTicket INT, LibraryCount INT, PromoteScore INT, Rating INT)
+BEGIN
+    UPDATE MemberGroup m SET m.MemberGroupName = MemberGroupName, m.DayRecTicket = DayRecTicket, m.DayAdTicket = DayAdTicket, m.LibraryCount = LibraryCount, m.PromoteScore = PromoteScore, m.Rating = Rating
+    WHERE m.MemberGroupId = MemberGroupId;
+END//
+
+CREATE PROCEDURE Dradefen_DeleteMemberGroup(MemberGroupId INT)
+BEGIN
+    DELETE FROM MemberGroup WHERE MemberGroup.MemberGroupId = MemberGroupId;
+END//
+
+-- ---------------------------------------------------------------- 网站配置 SystemInfo
+CREATE TABLE `SystemInfo` (
+    SystemID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    MeshworkOpen INT NOT NULL DEFAULT 0,
+    MeshworkClose TEXT NOT NULL,
+    MeshworkName TEXT NOT NULL,
+    MeshworkAddress TEXT NOT NULL,
+    Email TEXT NOT NULL,
+    Pagelayout TEXT NOT NULL,
+    LoGo TEXT NOT NULL,
+    MeshworkDepict TEXT NOT NULL,
+    RootCopyright TEXT NOT NULL,
+    Verify TEXT NOT NULL,
+    PasswordEncrypt INT NOT NULL DEFAULT 0,
+    LoginOpenVerify INT NOT NULL DEFAULT 0,
+    LandOpenVerify INT NOT NULL DEFAULT 0,
+    UtterOpenVerify INT NOT NULL DEFAULT 0,
+    GetPasswordOpenVerify INT NOT NULL DEFAULT 0,
+    ConfineIp TEXT NOT NULL,
+    MeshworkStencil TEXT NOT NULL,
+    ShowHow INT NOT NULL DEFAULT 0,
+    MeshworkLang TEXT NOT NULL,
+    Reada INT NOT NULL DEFAULT 0,
+    StaticPage INT NOT NULL DEFAULT 0,
+    SimulatePage TEXT NOT NULL,
+    FileExtend TEXT NOT NULL,
+    SerialiseSort TEXT NOT NULL,
+    SerialiseSortLevel TEXT NOT NULL,
+    AutomatismHTML INT NOT NULL DEFAULT 0,
+    AutomatismAuditingBook INT NOT NULL DEFAULT 0,
+    AutomatismBookChapter INT NOT NULL DEFAULT 0,
+    BookAuditingChapter INT NOT NULL DEFAULT 0,
+    BuildCHM INT NOT NULL DEFAULT 0,
+    Chmbuild TEXT NOT NULL,
+    PercolationHtml INT NOT NULL DEFAULT 0,
+    PercolationUbb INT NOT NULL DEFAULT 0,
+    PercolationKeyWord TEXT NOT NULL,
+    HtmlMake TEXT NOT NULL,
+    OpenReview INT NOT NULL DEFAULT 0,
+    GrantVisitorDeliver INT NOT NULL DEFAULT 0,
+    AutomatismBookDeliver INT NOT NULL DEFAULT 0,
+    DeliverKeyWord TEXT NOT NULL,
+    AppearDeliverTime INT NOT NULL DEFAULT 0,
+    DeliverNumberRestrict INT NOT NULL DEFAULT 0,
+    IntegralDeliver INT NOT NULL DEFAULT 0,
+    IntegralName TEXT NOT NULL,
+    LoginIntegral INT NOT NULL DEFAULT 0,
+    LandAddIntegral INT NOT NULL DEFAULT 0,
+    DeliverIntegral INT NOT NULL DEFAULT 0,
+    HighlightIntegral INT NOT NULL DEFAULT 0,
+    CommendIntegral INT NOT NULL DEFAULT 0,
+    DrumbeatingIntegral INT NOT NULL DEFAULT 0,
+    StageShow TEXT NOT NULL,
+    SerialiseAuthor INT NOT NULL DEFAULT 0,
+    SerialiseData TEXT NOT NULL,
+    Serialisepopedom TEXT NOT NULL,
+    InsiderEnrol INT NOT NULL DEFAULT 0,
+    InsiderAuditing INT NOT NULL DEFAULT 0,
+    EnrolFiltrateKeyWord TEXT NOT NULL,
+    CloseInsiderExplain TEXT NOT NULL,
+    InsiderEnrolConfer TEXT NOT NULL
+)//
+
+-- 最新的一条设置
+CREATE PROCEDURE Dradefen_SelectSystemInfo()
+BEGIN
+    SELECT s.* FROM `SystemInfo` s ORDER BY s.SystemID DESC LIMIT 1;
+END//
+
+CREATE PROCEDURE Dradefen_InsertSystemInfo(MeshworkOpen INT, MeshworkClose TEXT, MeshworkName TEXT, MeshworkAddress TEXT, Email TEXT, Pagelayout TEXT, LoGo TEXT, MeshworkDepict TEXT, RootCopyright TEXT, Verify TEXT, PasswordEncrypt INT, LoginOpenVerify INT, LandOpenVerify INT, UtterOpenVerify INT, GetPasswordOpenVerify INT, ConfineIp TEXT, MeshworkStencil TEXT, ShowHow INT, MeshworkLang TEXT, Reada INT, StaticPage INT, SimulatePage TEXT, FileExtend TEXT, SerialiseSort TEXT, SerialiseSortLevel TEXT, AutomatismHTML INT, AutomatismAuditingBook INT, AutomatismBookChapter INT, BookAuditingChapter INT, BuildCHM INT, Chmbuild TEXT, PercolationHtml INT, PercolationUbb INT, PercolationKeyWord TEXT, HtmlMake TEXT, OpenReview INT, GrantVisitorDeliver INT, AutomatismBookDeliver INT, DeliverKeyWord TEXT, AppearDeliverTime INT, DeliverNumberRestrict INT, IntegralDeliver INT, IntegralName TEXT, LoginIntegral INT, LandAddIntegral INT, DeliverIntegral INT, HighlightIntegral INT, CommendIntegral INT, DrumbeatingIntegral INT, StageShow TEXT, SerialiseAuthor INT, SerialiseData TEXT, Serialisepopedom TEXT, InsiderEnrol INT, InsiderAuditing INT, EnrolFiltrateKeyWord TEXT, CloseInsiderExplain TEXT, InsiderEnrolConfer TEXT)
+BEGIN
+    INSERT INTO `SystemInfo` (MeshworkOpen, MeshworkClose, MeshworkName, MeshworkAddress, Email, Pagelayout, LoGo, MeshworkDepict, RootCopyright, Verify, PasswordEncrypt, LoginOpenVerify, LandOpenVerify, UtterOpenVerify, GetPasswordOpenVerify, ConfineIp, MeshworkStencil, ShowHow, MeshworkLang, Reada, StaticPage, SimulatePage, FileExtend, SerialiseSort, SerialiseSortLevel, AutomatismHTML, AutomatismAuditingBook, AutomatismBookChapter, BookAuditingChapter, BuildCHM, Chmbuild, PercolationHtml, PercolationUbb, PercolationKeyWord, HtmlMake, OpenReview, GrantVisitorDeliver, AutomatismBookDeliver, DeliverKeyWord, AppearDeliverTime, DeliverNumberRestrict, IntegralDeliver, IntegralName, LoginIntegral, LandAddIntegral, DeliverIntegral, HighlightIntegral, CommendIntegral, DrumbeatingIntegral, StageShow, SerialiseAuthor, SerialiseData, Serialisepopedom, InsiderEnrol, InsiderAuditing, EnrolFiltrateKeyWord, CloseInsiderExplain, InsiderEnrolConfer) VALUES (MeshworkOpen, MeshworkClose, MeshworkName, MeshworkAddress, Email, Pagelayout, LoGo, MeshworkDepict, RootCopyright, Verify, PasswordEncrypt, LoginOpenVerify, LandOpenVerify, UtterOpenVerify, GetPasswordOpenVerify, ConfineIp, MeshworkStencil, ShowHow, MeshworkLang, Reada, StaticPage, SimulatePage, FileExtend, SerialiseSort, SerialiseSortLevel, AutomatismHTML, AutomatismAuditingBook, AutomatismBookChapter, BookAuditingChapter, BuildCHM, Chmbuild, PercolationHtml, PercolationUbb, PercolationKeyWord, HtmlMake, OpenReview, GrantVisitorDeliver, AutomatismBookDeliver, DeliverKeyWord, AppearDeliverTime, DeliverNumberRestrict, IntegralDeliver, IntegralName, LoginIntegral, LandAddIntegral, DeliverIntegral, HighlightIntegral, CommendIntegral, DrumbeatingIntegral, StageShow, SerialiseAuthor, SerialiseData, Serialisepopedom, InsiderEnrol, InsiderAuditing, EnrolFiltrateKeyWord, CloseInsiderExplain, InsiderEnrolConfer);
+END//
+
+CREATE PROCEDURE Dradefen_UpdateSystemInfo(SystemID INT, MeshworkOpen INT, MeshworkClose TEXT, MeshworkName TEXT, MeshworkAddress TEXT, Email TEXT, Pagelayout TEXT, LoGo TEXT, MeshworkDepict TEXT, RootCopyright TEXT, Verify TEXT, PasswordEncrypt INT, LoginOpenVerify INT, LandOpenVerify INT, UtterOpenVerify INT, GetPasswordOpenVerify INT, ConfineIp TEXT, MeshworkStencil TEXT, ShowHow INT, MeshworkLang TEXT, Reada INT, StaticPage INT, SimulatePage TEXT, FileExtend TEXT, SerialiseSort TEXT, SerialiseSortLevel TEXT, AutomatismHTML INT, AutomatismAuditingBook INT, AutomatismBookChapter INT, BookAuditingChapter INT, BuildCHM INT, Chmbuild TEXT, PercolationHtml INT, PercolationUbb INT, PercolationKeyWord TEXT, HtmlMake TEXT, OpenReview INT, GrantVisitorDeliver INT, AutomatismBookDeliver INT, DeliverKeyWord TEXT, AppearDeliverTime INT, DeliverNumberRestrict INT, IntegralDeliver INT, IntegralName TEXT, LoginIntegral INT, LandAddIntegral INT, DeliverIntegral INT, HighlightIntegral INT, CommendIntegral INT, DrumbeatingIntegral INT, StageShow TEXT, SerialiseAuthor INT, SerialiseData TEXT, Serialisepopedom TEXT, InsiderEnrol INT, InsiderAuditing INT, EnrolFiltrateKeyWord TEXT, CloseInsiderExplain TEXT, InsiderEnrolConfer TEXT)
+BEGIN
+    UPDATE `SystemInfo` s SET s.MeshworkOpen = MeshworkOpen, s.MeshworkClose = MeshworkClose, s.MeshworkName = MeshworkName, s.MeshworkAddress = MeshworkAddress, s.Email = Email, s.Pagelayout = Pagelayout, s.LoGo = LoGo, s.MeshworkDepict = MeshworkDepict, s.RootCopyright = RootCopyright, s.Verify = Verify, s.PasswordEncrypt = PasswordEncrypt, s.LoginOpenVerify = LoginOpenVerify, s.LandOpenVerify = LandOpenVerify, s.UtterOpenVerify = UtterOpenVerify, s.GetPasswordOpenVerify = GetPasswordOpenVerify, s.ConfineIp = ConfineIp, s.MeshworkStencil = MeshworkStencil, s.ShowHow = ShowHow, s.MeshworkLang = MeshworkLang, s.Reada = Reada, s.StaticPage = StaticPage, s.SimulatePage = SimulatePage, s.FileExtend = FileExtend, s.SerialiseSort = SerialiseSort, s.SerialiseSortLevel = SerialiseSortLevel, s.AutomatismHTML = AutomatismHTML, s.AutomatismAuditingBook = AutomatismAuditingBook, s.AutomatismBookChapter = AutomatismBookChapter, s.BookAuditingChapter = BookAuditingChapter, s.BuildCHM = BuildCHM, s.Chmbuild = Chmbuild, s.PercolationHtml = PercolationHtml, s.PercolationUbb = PercolationUbb, s.PercolationKeyWord = PercolationKeyWord, s.HtmlMake = HtmlMake, s.OpenReview = OpenReview, s.GrantVisitorDeliver = GrantVisitorDeliver, s.AutomatismBookDeliver = AutomatismBookDeliver, s.DeliverKeyWord = DeliverKeyWord, s.AppearDeliverTime = AppearDeliverTime, s.DeliverNumberRestrict = DeliverNumberRestrict, s.IntegralDeliver = IntegralDeliver, s.IntegralName = IntegralName, s.LoginIntegral = LoginIntegral, s.LandAddIntegral = LandAddIntegral, s.DeliverIntegral = DeliverIntegral, s.HighlightIntegral = HighlightIntegral, s.CommendIntegral = CommendIntegral, s.DrumbeatingIntegral = DrumbeatingIntegral, s.StageShow = StageShow, s.SerialiseAuthor = SerialiseAuthor, s.SerialiseData = SerialiseData, s.Serialisepopedom = Serialisepopedom, s.InsiderEnrol = InsiderEnrol, s.InsiderAuditing = InsiderAuditing, s.EnrolFiltrateKeyWord = EnrolFiltrateKeyWord, s.CloseInsiderExplain = CloseInsiderExplain, s.InsiderEnrolConfer = InsiderEnrolConfer
+    WHERE s.SystemID = SystemID;
+END//
+
+-- ---------------------------------------------------------------- 视图 View
+CREATE TABLE `View` (
+    ViewId INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    VipTable TEXT NOT NULL,
+    PubliTable TEXT NOT NULL,
+    ChiefTable INT NOT NULL DEFAULT 0,
+    MonthTable INT NOT NULL DEFAULT 0,
+    WeekTable INT NOT NULL DEFAULT 0,
+    DayTable INT NOT NULL DEFAULT 0,
+    NewBookWarehouse TEXT NOT NULL,
+    Pop INT NOT NULL DEFAULT 0,
+    ChiefTaxis INT NOT NULL DEFAULT 0,
+    NewReview TEXT NOT NULL,
+    NewBookTaxis INT NOT NULL DEFAULT 0,
+    SortReviewTable TEXT NOT NULL,
+    AuthorshipReviewTable TEXT NOT NULL,
+    VouchTaxis INT NOT NULL DEFAULT 0,
+    DifferentAuthorLeague TEXT NOT NULL,
+    NewAuthorLeague TEXT NOT NULL,
+    TowneeAuthor TEXT NOT NULL,
+    SpecialAuthor TEXT NOT NULL,
+    NewVouch TEXT NOT NULL,
+    NewAppear TEXT NOT NULL,
+    ReadingGift INT NOT NULL DEFAULT 0,
+    FirstSoulCivil TEXT NOT NULL,
+    FirstSoulRow TEXT NOT NULL,
+    SortTransfer TEXT NOT NULL,
+    ChiefReadingTaxis INT NOT NULL DEFAULT 0,
+    SortPopTaxis INT NOT NULL DEFAULT 0,
+    SoulCivilVouch TEXT NOT NULL,
+    NewSoulCivil TEXT NOT NULL,
+    SoulCivilPop TEXT NOT NULL,
+    SoulCivilRow TEXT NOT NULL,
+    CivilVouchTaxis INT NOT NULL DEFAULT 0,
+    IntegralTaxis INT NOT NULL DEFAULT 0,
+    IntegralTaxisRow TEXT NOT NULL
+)//
+
+-- 最新的一条设置
+CREATE PROCEDURE Dradefen_SelectView()
+BEGIN
+    SELECT s.* FROM `View` s ORDER BY s.ViewId DESC LIMIT 1;
+END//
+
+CREATE PROCEDURE Dradefen_InsertView(VipTable TEXT, PubliTable TEXT, ChiefTable INT, MonthTable INT, WeekTable INT, DayTable INT, NewBookWarehouse TEXT, Pop INT, ChiefTaxis INT, NewReview TEXT, NewBookTaxis INT, SortReviewTable TEXT, AuthorshipReviewTable TEXT, VouchTaxis INT, DifferentAuthorLeague TEXT, NewAuthorLeague TEXT, TowneeAuthor TEXT, SpecialAuthor TEXT, NewVouch TEXT, NewAppear TEXT, ReadingGift INT, FirstSoulCivil TEXT, FirstSoulRow TEXT, SortTransfer TEXT, ChiefReadingTaxis INT, SortPopTaxis INT, SoulCivilVouch TEXT, NewSoulCivil TEXT, SoulCivilPop TEXT, SoulCivilRow TEXT, CivilVouchTaxis INT, IntegralTaxis INT, IntegralTaxisRow TEXT)
+BEGIN
+    INSERT INTO `View` (VipTable, PubliTable, ChiefTable, MonthTable, WeekTable, DayTable, NewBookWarehouse, Pop, ChiefTaxis, NewReview, NewBookTaxis, SortReviewTable, AuthorshipReviewTable, VouchTaxis, DifferentAuthorLeague, NewAuthorLeague, TowneeAuthor, SpecialAuthor, NewVouch, NewAppear, ReadingGift, FirstSoulCivil, FirstSoulRow, SortTransfer, ChiefReadingTaxis, SortPopTaxis, SoulCivilVouch, NewSoulCivil, SoulCivilPop, SoulCivilRow, CivilVouchTaxis, IntegralTaxis, IntegralTaxisRow) VALUES (VipTable, PubliTable, ChiefTable, MonthTable, WeekTable, DayTable, NewBookWarehouse, Pop, ChiefTaxis, NewReview, NewBookTaxis, SortReviewTable, AuthorshipReviewTable, VouchTaxis, DifferentAuthorLeague, NewAuthorLeague, TowneeAuthor, SpecialAuthor, NewVouch, NewAppear, ReadingGift, FirstSoulCivil, FirstSoulRow, SortTransfer, ChiefReadingTaxis, SortPopTaxis, SoulCivilVouch, NewSoulCivil, SoulCivilPop, SoulCivilRow, CivilVouchTaxis, IntegralTaxis, IntegralTaxisRow);
+END//
+
+CREATE PROCEDURE Dradefen_UpdateViewById(ViewId INT, VipTable TEXT, PubliTable TEXT, ChiefTable INT, MonthTable INT, WeekTable INT, DayTable INT, NewBookWarehouse TEXT, Pop INT, ChiefTaxis INT, NewReview TEXT, NewBookTaxis INT, SortReviewTable TEXT, AuthorshipReviewTable TEXT, VouchTaxis INT, DifferentAuthorLeague TEXT, NewAuthorLeague TEXT, TowneeAuthor TEXT, SpecialAuthor TEXT, NewVouch TEXT, NewAppear TEXT, ReadingGift INT, FirstSoulCivil TEXT, FirstSoulRow TEXT, SortTransfer TEXT, ChiefReadingTaxis INT, SortPopTaxis INT, SoulCivilVouch TEXT, NewSoulCivil TEXT, SoulCivilPop TEXT, SoulCivilRow TEXT, CivilVouchTaxis INT, IntegralTaxis INT, IntegralTaxisRow TEXT)
+BEGIN
+    UPDATE `View` s SET s.VipTable = VipTable, s.PubliTable = PubliTable, s.ChiefTable = ChiefTable, s.MonthTable = MonthTable, s.WeekTable = WeekTable, s.DayTable = DayTable, s.NewBookWarehouse = NewBookWarehouse, s.Pop = Pop, s.ChiefTaxis = ChiefTaxis, s.NewReview = NewReview, s.NewBookTaxis = NewBookTaxis, s.SortReviewTable = SortReviewTable, s.AuthorshipReviewTable = AuthorshipReviewTable, s.VouchTaxis = VouchTaxis, s.DifferentAuthorLeague = DifferentAuthorLeague, s.NewAuthorLeague = NewAuthorLeague, s.TowneeAuthor = TowneeAuthor, s.SpecialAuthor = SpecialAuthor, s.NewVouch = NewVouch, s.NewAppear = NewAppear, s.ReadingGift = ReadingGift, s.FirstSoulCivil = FirstSoulCivil, s.FirstSoulRow = FirstSoulRow, s.SortTransfer = SortTransfer, s.ChiefReadingTaxis = ChiefReadingTaxis, s.SortPopTaxis = SortPopTaxis, s.SoulCivilVouch = SoulCivilVouch, s.NewSoulCivil = NewSoulCivil, s.SoulCivilPop = SoulCivilPop, s.SoulCivilRow = SoulCivilRow, s.CivilVouchTaxis = CivilVouchTaxis, s.IntegralTaxis = IntegralTaxis, s.IntegralTaxisRow = IntegralTaxisRow
+    WHERE s.ViewId = ViewId;
+END//
+
+-- ---------------------------------------------------------------- 后台管理树
+-- 上级编号为 ParentId 的类别
+CREATE PROCEDURE Dradefen_SelectAdminTree(ParentId INT)
+BEGIN
+    SELECT c.* FROM CategoryManager c WHERE c.SuperiorId = ParentId ORDER BY c.CategoryId DESC;
+END//
+
 DELIMITER ;
