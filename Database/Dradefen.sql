@@ -850,4 +850,167 @@ BEGIN
     SELECT c.* FROM CategoryManager c WHERE c.SuperiorId = ParentId ORDER BY c.CategoryId DESC;
 END//
 
+-- ---------------------------------------------------------------- 新闻采集 NewsCollection
+CREATE TABLE NewsCollection (
+    NewsId INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    NewsTitle VARCHAR(200) NOT NULL,
+    NewsURL VARCHAR(500) NOT NULL,
+    NewsBody TEXT NOT NULL
+)//
+
+CREATE PROCEDURE Dradefen_SelectNewsCollection(startIndex INT, endIndex INT, docount BOOLEAN)
+BEGIN
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY n.NewsId DESC) AS RowNumber, n.* FROM NewsCollection n) t
+    WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
+    IF docount THEN
+        SELECT COUNT(*) FROM NewsCollection n;
+    END IF;
+END//
+
+CREATE PROCEDURE Dradefen_SelectNews(NewsId INT)
+BEGIN
+    SELECT n.* FROM NewsCollection n WHERE n.NewsId = NewsId;
+END//
+
+CREATE PROCEDURE Dradefen_InsertNewsCollection(NewsTitle VARCHAR(200), NewsURL VARCHAR(500), NewsBody TEXT)
+BEGIN
+    INSERT INTO NewsCollection (NewsTitle, NewsURL, NewsBody) VALUES (NewsTitle, NewsURL, NewsBody);
+END//
+
+-- ---------------------------------------------------------------- 列表分页模版采集 AptitudecolleCtionCyclostyle
+CREATE TABLE AptitudecolleCtionCyclostyle (
+    CyclostyleID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    CyclostyleName TEXT NOT NULL,
+    AppCyclostyleVolume TEXT NOT NULL,
+    BookInfoAddress TEXT NOT NULL,
+    ListAddress TEXT NOT NULL,
+    CollectionLabel TEXT NOT NULL,
+    FiltrateBigBound TEXT NOT NULL,
+    BookNameBound TEXT NOT NULL,
+    AuthorBound TEXT NOT NULL,
+    IntroBound TEXT NOT NULL,
+    KeywordBound TEXT NOT NULL,
+    StairSortCatalog TEXT NOT NULL,
+    LightSortCatalog TEXT NOT NULL,
+    CoverImage TEXT NOT NULL,
+    BookEstate TEXT NOT NULL,
+    Verdict404Error TEXT NOT NULL,
+    DelLetter TEXT NOT NULL
+)//
+
+CREATE PROCEDURE Dradefen_SelectAptitudecolleCtionCyclostyle(CyclostyleID INT)
+BEGIN
+    SELECT x.* FROM AptitudecolleCtionCyclostyle x WHERE x.CyclostyleID = CyclostyleID;
+END//
+
+CREATE PROCEDURE Dradefen_SelectAptitudecolleCtionCyclostyleList(startIndex INT, endIndex INT, docount BOOLEAN)
+BEGIN
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY x.CyclostyleID DESC) AS RowNumber, x.* FROM AptitudecolleCtionCyclostyle x) t
+    WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
+    IF docount THEN
+        SELECT COUNT(*) FROM AptitudecolleCtionCyclostyle x;
+    END IF;
+END//
+
+CREATE PROCEDURE Dradefen_InsertPagerAptitudecolleCtionCyclostyle(CyclostyleName TEXT, AppCyclostyleVolume TEXT, BookInfoAddress TEXT, ListAddress TEXT, CollectionLabel TEXT, FiltrateBigBound TEXT, BookNameBound TEXT, AuthorBound TEXT, IntroBound TEXT, KeywordBound TEXT, StairSortCatalog TEXT, LightSortCatalog TEXT, CoverImage TEXT, BookEstate TEXT, Verdict404Error TEXT, DelLetter TEXT)
+BEGIN
+    INSERT INTO AptitudecolleCtionCyclostyle (CyclostyleName, AppCyclostyleVolume, BookInfoAddress, ListAddress, CollectionLabel, FiltrateBigBound, BookNameBound, AuthorBound, IntroBound, KeywordBound, StairSortCatalog, LightSortCatalog, CoverImage, BookEstate, Verdict404Error, DelLetter) VALUES (CyclostyleName, AppCyclostyleVolume, BookInfoAddress, ListAddress, CollectionLabel, FiltrateBigBound, BookNameBound, AuthorBound, IntroBound, KeywordBound, StairSortCatalog, LightSortCatalog, CoverImage, BookEstate, Verdict404Error, DelLetter);
+END//
+
+CREATE PROCEDURE Dradefen_UpdatePagerAptitudecolleCtionCyclostyle(CyclostyleID INT, CyclostyleName TEXT, AppCyclostyleVolume TEXT, BookInfoAddress TEXT, ListAddress TEXT, CollectionLabel TEXT, FiltrateBigBound TEXT, BookNameBound TEXT, AuthorBound TEXT, IntroBound TEXT, KeywordBound TEXT, StairSortCatalog TEXT, LightSortCatalog TEXT, CoverImage TEXT, BookEstate TEXT, Verdict404Error TEXT, DelLetter TEXT)
+BEGIN
+    UPDATE AptitudecolleCtionCyclostyle x SET x.CyclostyleName = CyclostyleName, x.AppCyclostyleVolume = AppCyclostyleVolume, x.BookInfoAddress = BookInfoAddress, x.ListAddress = ListAddress, x.CollectionLabel = CollectionLabel, x.FiltrateBigBound = FiltrateBigBound, x.BookNameBound = BookNameBound, x.AuthorBound = AuthorBound, x.IntroBound = IntroBound, x.KeywordBound = KeywordBound, x.StairSortCatalog = StairSortCatalog, x.LightSortCatalog = LightSortCatalog, x.CoverImage = CoverImage, x.BookEstate = BookEstate, x.Verdict404Error = Verdict404Error, x.DelLetter = DelLetter
+    WHERE x.CyclostyleID = CyclostyleID;
+END//
+
+CREATE PROCEDURE Dradefen_DeletePagerAptitudecolleCtionCyclostyle(CyclostyleID INT)
+BEGIN
+    DELETE FROM AptitudecolleCtionCyclostyle WHERE AptitudecolleCtionCyclostyle.CyclostyleID = CyclostyleID;
+END//
+
+-- ---------------------------------------------------------------- 章节及内容采集模版 CollectionCyclostyle
+CREATE TABLE CollectionCyclostyle (
+    CyclostyleID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    CyclostyleName TEXT NOT NULL,
+    FiltrateBigBound TEXT NOT NULL,
+    FiltrateVolumeBound TEXT NOT NULL,
+    FiltrateVolumeTitle TEXT NOT NULL,
+    FiltrateChapter TEXT NOT NULL,
+    FiltrateChapterID INT NOT NULL DEFAULT 0,
+    FiltrateChapterTitle TEXT NOT NULL,
+    FiltrateContent TEXT NOT NULL,
+    DelChapter TEXT NOT NULL,
+    FiltrateTime TEXT NOT NULL
+)//
+
+CREATE PROCEDURE Dradefen_SelectCollectionCyclostyle(CyclostyleID INT)
+BEGIN
+    SELECT x.* FROM CollectionCyclostyle x WHERE x.CyclostyleID = CyclostyleID;
+END//
+
+CREATE PROCEDURE Dradefen_SelectCollectionCyclostyleList(startIndex INT, endIndex INT, docount BOOLEAN)
+BEGIN
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY x.CyclostyleID DESC) AS RowNumber, x.* FROM CollectionCyclostyle x) t
+    WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
+    IF docount THEN
+        SELECT COUNT(*) FROM CollectionCyclostyle x;
+    END IF;
+END//
+
+CREATE PROCEDURE Dradefen_InsertCollectionCyclostyle(CyclostyleName TEXT, FiltrateBigBound TEXT, FiltrateVolumeBound TEXT, FiltrateVolumeTitle TEXT, FiltrateChapter TEXT, FiltrateChapterID INT, FiltrateChapterTitle TEXT, FiltrateContent TEXT, DelChapter TEXT, FiltrateTime TEXT)
+BEGIN
+    INSERT INTO CollectionCyclostyle (CyclostyleName, FiltrateBigBound, FiltrateVolumeBound, FiltrateVolumeTitle, FiltrateChapter, FiltrateChapterID, FiltrateChapterTitle, FiltrateContent, DelChapter, FiltrateTime) VALUES (CyclostyleName, FiltrateBigBound, FiltrateVolumeBound, FiltrateVolumeTitle, FiltrateChapter, FiltrateChapterID, FiltrateChapterTitle, FiltrateContent, DelChapter, FiltrateTime);
+END//
+
+CREATE PROCEDURE Dradefen_UpdateCollectionCyclostyle(CyclostyleID INT, CyclostyleName TEXT, FiltrateBigBound TEXT, FiltrateVolumeBound TEXT, FiltrateVolumeTitle TEXT, FiltrateChapter TEXT, FiltrateChapterID INT, FiltrateChapterTitle TEXT, FiltrateContent TEXT, DelChapter TEXT, FiltrateTime TEXT)
+BEGIN
+    UPDATE CollectionCyclostyle x SET x.CyclostyleName = CyclostyleName, x.FiltrateBigBound = FiltrateBigBound, x.FiltrateVolumeBound = FiltrateVolumeBound, x.FiltrateVolumeTitle = FiltrateVolumeTitle, x.FiltrateChapter = FiltrateChapter, x.FiltrateChapterID = FiltrateChapterID, x.FiltrateChapterTitle = FiltrateChapterTitle, x.FiltrateContent = FiltrateContent, x.DelChapter = DelChapter, x.FiltrateTime = FiltrateTime
+    WHERE x.CyclostyleID = CyclostyleID;
+END//
+
+CREATE PROCEDURE Dradefen_DeleteCollectionCyclostyle(CyclostyleID INT)
+BEGIN
+    DELETE FROM CollectionCyclostyle WHERE CollectionCyclostyle.CyclostyleID = CyclostyleID;
+END//
+
+-- ---------------------------------------------------------------- 书籍采集 CollectionBookCyclostyle
+CREATE TABLE CollectionBookCyclostyle (
+    CollectionCyclostyleID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    CollectionCyclostyleName TEXT NOT NULL,
+    ReadBook TEXT NOT NULL,
+    CollectionAddress TEXT NOT NULL,
+    CollectionBookID INT NOT NULL DEFAULT 0,
+    CollectionContentAddress TEXT NOT NULL
+)//
+
+CREATE PROCEDURE Dradefen_SelectCollectionBookCyclostyle(CollectionCyclostyleID INT)
+BEGIN
+    SELECT x.* FROM CollectionBookCyclostyle x WHERE x.CollectionCyclostyleID = CollectionCyclostyleID;
+END//
+
+CREATE PROCEDURE Dradefen_SelectCollectionBookCyclostyleList(startIndex INT, endIndex INT, docount BOOLEAN)
+BEGIN
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY x.CollectionCyclostyleID DESC) AS RowNumber, x.* FROM CollectionBookCyclostyle x) t
+    WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
+    IF docount THEN
+        SELECT COUNT(*) FROM CollectionBookCyclostyle x;
+    END IF;
+END//
+
+CREATE PROCEDURE Dradefen_InsertCollectionBookCyclostyle(CollectionCyclostyleName TEXT, ReadBook TEXT, CollectionAddress TEXT, CollectionBookID INT, CollectionContentAddress TEXT)
+BEGIN
+    INSERT INTO CollectionBookCyclostyle (CollectionCyclostyleName, ReadBook, CollectionAddress, CollectionBookID, CollectionContentAddress) VALUES (CollectionCyclostyleName, ReadBook, CollectionAddress, CollectionBookID, CollectionContentAddress);
+END//
+
+CREATE PROCEDURE Dradefen_UpdateCollectionBookCyclostyle(CollectionCyclostyleID INT, CollectionCyclostyleName TEXT, ReadBook TEXT, CollectionAddress TEXT, CollectionBookID INT, CollectionContentAddress TEXT)
+BEGIN
+    UPDATE CollectionBookCyclostyle x SET x.CollectionCyclostyleName = CollectionCyclostyleName, x.ReadBook = ReadBook, x.CollectionAddress = CollectionAddress, x.CollectionBookID = CollectionBookID, x.CollectionContentAddress = CollectionContentAddress
+    WHERE x.CollectionCyclostyleID = CollectionCyclostyleID;
+END//
+
+CREATE PROCEDURE Dradefen_DeleteCollectionBookCyclostyle(CollectionCyclostyleID INT)
+BEGIN
+    DELETE FROM CollectionBookCyclostyle WHERE CollectionBookCyclostyle.CollectionCyclostyleID = CollectionCyclostyleID;
+END//
+
 DELIMITER ;

@@ -1,6 +1,5 @@
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using IBLL;
 using Model;
 using Xunit;
@@ -14,30 +13,6 @@ namespace Backend.Tests
     {
         IAuthority authorities = BLLFactory.BusinessLogic.CreateAuthority();
         IMemberGroup memberGroups = BLLFactory.BusinessLogic.CreateMemberGroup();
-
-        /// <summary>
-        /// 给设置记录的每个字段(编号除外)填上各不相同的值
-        /// </summary>
-        static T Filled<T>(T settings, int seed) where T : class
-        {
-            PropertyInfo[] properties = typeof(T).GetProperties();
-            for (int i = 1; i < properties.Length; i++)
-            {
-                properties[i].SetValue(settings, properties[i].PropertyType == typeof(int) ? (object)(seed + i) : "值" + (seed + i));
-            }
-            return settings;
-        }
-
-        /// <summary>
-        /// 两条设置记录的每个字段(编号除外)都相同
-        /// </summary>
-        static void AssertSameSettings<T>(T expected, T actual)
-        {
-            foreach (PropertyInfo property in typeof(T).GetProperties().Skip(1))
-            {
-                Assert.Equal(property.GetValue(expected), property.GetValue(actual));
-            }
-        }
 
         /// <summary>
         /// 权限：添加、按类别(分页)、所有权限(分页)、修改、删除
@@ -94,15 +69,15 @@ namespace Backend.Tests
         public void SiteSettings()
         {
             ISystemInfo systemInfo = BLLFactory.BusinessLogic.CreateSystemInfo();
-            Model.SystemInfo added = Filled(new Model.SystemInfo(), 100);
+            Model.SystemInfo added = TestData.Filled(new Model.SystemInfo(), 100);
             Assert.Equal(1, systemInfo.AddSystemInfo(added));
             Model.SystemInfo read = systemInfo.GetAllSystemInfo();
-            AssertSameSettings(added, read);
+            TestData.AssertSameFields(added, read);
 
-            Model.SystemInfo changed = Filled(new Model.SystemInfo(), 500);
+            Model.SystemInfo changed = TestData.Filled(new Model.SystemInfo(), 500);
             changed.SystemID = read.SystemID;
             Assert.Equal(1, systemInfo.ModifySystemInfo(changed));
-            AssertSameSettings(changed, systemInfo.GetAllSystemInfo());
+            TestData.AssertSameFields(changed, systemInfo.GetAllSystemInfo());
 
             ISystemInfo twin = new BLL.System();
             Assert.Equal(read.SystemID, twin.GetAllSystemInfo().SystemID);
@@ -115,15 +90,15 @@ namespace Backend.Tests
         public void DisplaySettings()
         {
             IView views = BLLFactory.BusinessLogic.CreateView();
-            Model.View added = Filled(new Model.View(), 100);
+            Model.View added = TestData.Filled(new Model.View(), 100);
             Assert.Equal(1, views.AddView(added));
             Model.View read = views.GetAllView();
-            AssertSameSettings(added, read);
+            TestData.AssertSameFields(added, read);
 
-            Model.View changed = Filled(new Model.View(), 500);
+            Model.View changed = TestData.Filled(new Model.View(), 500);
             changed.ViewId = read.ViewId;
             Assert.Equal(1, views.ModifyView(changed));
-            AssertSameSettings(changed, views.GetAllView());
+            TestData.AssertSameFields(changed, views.GetAllView());
         }
 
         /// <summary>

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -28,6 +30,30 @@ namespace Backend.Tests
             Assert.Equal(1, books.AddBook(new Model.Book(0, name, userName + "著", userName, "cover.jpg", "主角", 0, "连载", "原创", "授权",
                 totalClick, 0, 0, 0, recommendedNum, bigCategoryId, smallCategoryId, 0, collectionNum, "简介", new DateTime(2012, 12, 1, 8, 30, 0))));
             return books.GetBookWithTitle(name)[0];
+        }
+
+        /// <summary>
+        /// 给记录的每个字段(编号除外)填上各不相同的值
+        /// </summary>
+        public static T Filled<T>(T record, int seed) where T : class
+        {
+            PropertyInfo[] properties = typeof(T).GetProperties();
+            for (int i = 1; i < properties.Length; i++)
+            {
+                properties[i].SetValue(record, properties[i].PropertyType == typeof(int) ? (object)(seed + i) : "值" + (seed + i));
+            }
+            return record;
+        }
+
+        /// <summary>
+        /// 两条记录的每个字段(编号除外)都相同
+        /// </summary>
+        public static void AssertSameFields<T>(T expected, T actual)
+        {
+            foreach (PropertyInfo property in typeof(T).GetProperties().Skip(1))
+            {
+                Assert.Equal(property.GetValue(expected), property.GetValue(actual));
+            }
         }
     }
 }
