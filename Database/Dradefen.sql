@@ -20,7 +20,8 @@ END//
 CREATE PROCEDURE Dradefen_SelectCategoryBySuperiorId(SuperiorId INT, startIndex INT, endIndex INT, docount BOOLEAN)
 BEGIN
     SELECT t.* FROM (
-        SELECT ROW_NUMBER() OVER (ORDER BY c.CategoryId DESC) AS RowNumber, c.CategoryId, c.SuperiorId, c.CategoryName, c.IsOpen
+        SELECT ROW_NUMBER() OVER (ORDER BY c.CategoryId DESC) AS RowNumber, c.CategoryId, c.SuperiorId,
+            c.CategoryName, c.IsOpen
         FROM CategoryManager c WHERE c.SuperiorId = SuperiorId) t
     WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
     IF docount THEN
@@ -30,12 +31,14 @@ END//
 
 CREATE PROCEDURE Dradefen_SelectCategoryById(CategoryManagerId INT)
 BEGIN
-    SELECT c.CategoryId, c.SuperiorId, c.CategoryName, c.IsOpen FROM CategoryManager c WHERE c.CategoryId = CategoryManagerId;
+    SELECT c.CategoryId, c.SuperiorId, c.CategoryName,
+        c.IsOpen FROM CategoryManager c WHERE c.CategoryId = CategoryManagerId;
 END//
 
 CREATE PROCEDURE Dradefen_SelectCategoryManager(CategoryManagerId INT)
 BEGIN
-    SELECT c.CategoryId, c.SuperiorId, c.CategoryName, c.IsOpen FROM CategoryManager c WHERE c.CategoryId = CategoryManagerId;
+    SELECT c.CategoryId, c.SuperiorId, c.CategoryName,
+        c.IsOpen FROM CategoryManager c WHERE c.CategoryId = CategoryManagerId;
 END//
 
 CREATE PROCEDURE Dradefen_InsertCategory(OUT ReturnId INT, SuperiorId INT, CategoryName VARCHAR(100), IsOpen BOOLEAN)
@@ -44,7 +47,8 @@ BEGIN
     SET ReturnId = LAST_INSERT_ID();
 END//
 
-CREATE PROCEDURE Dradefen_UpdateCategory(CategoryManagerId INT, SuperiorId INT, CategoryName VARCHAR(100), IsOpen BOOLEAN)
+CREATE PROCEDURE Dradefen_UpdateCategory(CategoryManagerId INT, SuperiorId INT, CategoryName VARCHAR(100),
+    IsOpen BOOLEAN)
 BEGIN
     UPDATE CategoryManager c SET c.SuperiorId = SuperiorId, c.CategoryName = CategoryName, c.IsOpen = IsOpen
     WHERE c.CategoryId = CategoryManagerId;
@@ -85,20 +89,29 @@ CREATE TABLE Book (
     AddTime DATETIME NOT NULL
 )//
 
-CREATE PROCEDURE Dradefen_InsertBook(BookName VARCHAR(200), Author VARCHAR(100), UserName VARCHAR(100), Images VARCHAR(255),
-    Protagonists VARCHAR(200), StateAudit INT, Process VARCHAR(100), Nature VARCHAR(100), Authorized VARCHAR(100), TotalClick INT,
-    MonthClick INT, WeekClick INT, DayClick INT, RecommendedNum INT, BigCategoryID INT, SmallCategoryID INT, FirstIssue INT,
+CREATE PROCEDURE Dradefen_InsertBook(BookName VARCHAR(200), Author VARCHAR(100), UserName VARCHAR(100),
+    Images VARCHAR(255),
+    Protagonists VARCHAR(200), StateAudit INT, Process VARCHAR(100), Nature VARCHAR(100),
+        Authorized VARCHAR(100), TotalClick INT,
+    MonthClick INT, WeekClick INT, DayClick INT, RecommendedNum INT, BigCategoryID INT, SmallCategoryID INT,
+        FirstIssue INT,
     CollectionNum INT, BookIntroduction TEXT, AddTime DATETIME)
 BEGIN
-    INSERT INTO Book (BookName, Author, UserName, Images, Protagonists, StateAudit, Process, Nature, Authorized, TotalClick,
-        MonthClick, WeekClick, DayClick, RecommendedNum, BigCategoryID, SmallCategoryID, FirstIssue, CollectionNum, BookIntroduction, AddTime)
+    INSERT INTO Book (BookName, Author, UserName, Images, Protagonists, StateAudit, Process, Nature,
+        Authorized, TotalClick,
+        MonthClick, WeekClick, DayClick, RecommendedNum, BigCategoryID, SmallCategoryID, FirstIssue,
+            CollectionNum, BookIntroduction, AddTime)
     VALUES (BookName, Author, UserName, Images, Protagonists, StateAudit, Process, Nature, Authorized, TotalClick,
-        MonthClick, WeekClick, DayClick, RecommendedNum, BigCategoryID, SmallCategoryID, FirstIssue, CollectionNum, BookIntroduction, AddTime);
+        MonthClick, WeekClick, DayClick, RecommendedNum, BigCategoryID, SmallCategoryID, FirstIssue,
+            CollectionNum, BookIntroduction, AddTime);
 END//
 
-CREATE PROCEDURE Dradefen_UpdateBook(BookId INT, BookName VARCHAR(200), Author VARCHAR(100), UserName VARCHAR(100), Images VARCHAR(255),
-    Protagonists VARCHAR(200), StateAudit INT, Process VARCHAR(100), Nature VARCHAR(100), Authorized VARCHAR(100), TotalClick INT,
-    MonthClick INT, WeekClick INT, DayClick INT, RecommendedNum INT, BigCategoryID INT, SmallCategoryID INT, FirstIssue INT,
+CREATE PROCEDURE Dradefen_UpdateBook(BookId INT, BookName VARCHAR(200), Author VARCHAR(100),
+    UserName VARCHAR(100), Images VARCHAR(255),
+    Protagonists VARCHAR(200), StateAudit INT, Process VARCHAR(100), Nature VARCHAR(100),
+        Authorized VARCHAR(100), TotalClick INT,
+    MonthClick INT, WeekClick INT, DayClick INT, RecommendedNum INT, BigCategoryID INT, SmallCategoryID INT,
+        FirstIssue INT,
     CollectionNum INT, BookIntroduction TEXT, AddTime DATETIME)
 BEGIN
     UPDATE Book b SET b.BookName = BookName,
@@ -167,7 +180,8 @@ END//
 -- 首页：每个大类中最新的 10 本书，按大类排列
 CREATE PROCEDURE Dradefen_BookList(startIndex INT, endIndex INT, docount BOOLEAN)
 BEGIN
-    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY b.BigCategoryID, b.BookId DESC) AS RowNumber, b.* FROM Book b WHERE (SELECT COUNT(*) FROM Book n WHERE n.BigCategoryID = b.BigCategoryID AND n.BookId > b.BookId) < 10) t
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY b.BigCategoryID, b.BookId DESC) AS RowNumber,
+        b.* FROM Book b WHERE (SELECT COUNT(*) FROM Book n WHERE n.BigCategoryID = b.BigCategoryID AND n.BookId > b.BookId) < 10) t
     WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
     IF docount THEN
         SELECT COUNT(*) FROM Book b WHERE (SELECT COUNT(*) FROM Book n WHERE n.BigCategoryID = b.BigCategoryID AND n.BookId > b.BookId) < 10;
@@ -185,7 +199,8 @@ END//
 
 CREATE PROCEDURE Dradefen_SelectBookByTitle(Title VARCHAR(200), startIndex INT, endIndex INT, docount BOOLEAN)
 BEGIN
-    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY b.BookId DESC) AS RowNumber, b.* FROM Book b WHERE b.BookName LIKE CONCAT('%', Title, '%')) t
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY b.BookId DESC) AS RowNumber,
+        b.* FROM Book b WHERE b.BookName LIKE CONCAT('%', Title, '%')) t
     WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
     IF docount THEN
         SELECT COUNT(*) FROM Book b WHERE b.BookName LIKE CONCAT('%', Title, '%');
@@ -194,7 +209,8 @@ END//
 
 CREATE PROCEDURE Dradefen_SelectBookByUser(UserName VARCHAR(100), startIndex INT, endIndex INT, docount BOOLEAN)
 BEGIN
-    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY b.BookId DESC) AS RowNumber, b.* FROM Book b WHERE b.UserName = UserName) t
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY b.BookId DESC) AS RowNumber,
+        b.* FROM Book b WHERE b.UserName = UserName) t
     WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
     IF docount THEN
         SELECT COUNT(*) FROM Book b WHERE b.UserName = UserName;
@@ -203,7 +219,8 @@ END//
 
 CREATE PROCEDURE Dradefen_SelectBookByAuthor(Author VARCHAR(100), startIndex INT, endIndex INT, docount BOOLEAN)
 BEGIN
-    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY b.BookId DESC) AS RowNumber, b.* FROM Book b WHERE b.Author = Author) t
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY b.BookId DESC) AS RowNumber,
+        b.* FROM Book b WHERE b.Author = Author) t
     WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
     IF docount THEN
         SELECT COUNT(*) FROM Book b WHERE b.Author = Author;
@@ -212,7 +229,8 @@ END//
 
 CREATE PROCEDURE Dradefen_SelectBookListByCategoryId(SmallCategoryID INT, startIndex INT, endIndex INT, docount BOOLEAN)
 BEGIN
-    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY b.BookId DESC) AS RowNumber, b.* FROM Book b WHERE b.SmallCategoryID = SmallCategoryID) t
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY b.BookId DESC) AS RowNumber,
+        b.* FROM Book b WHERE b.SmallCategoryID = SmallCategoryID) t
     WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
     IF docount THEN
         SELECT COUNT(*) FROM Book b WHERE b.SmallCategoryID = SmallCategoryID;
@@ -221,16 +239,19 @@ END//
 
 CREATE PROCEDURE Dradefen_SelectBookByCategoryId(BigCategoryID INT, startIndex INT, endIndex INT, docount BOOLEAN)
 BEGIN
-    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY b.BookId DESC) AS RowNumber, b.* FROM Book b WHERE b.BigCategoryID = BigCategoryID) t
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY b.BookId DESC) AS RowNumber,
+        b.* FROM Book b WHERE b.BigCategoryID = BigCategoryID) t
     WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
     IF docount THEN
         SELECT COUNT(*) FROM Book b WHERE b.BigCategoryID = BigCategoryID;
     END IF;
 END//
 
-CREATE PROCEDURE Dradefen_SelectBookByCategoryId_UserName(BigCategoryID INT, UserName VARCHAR(100), startIndex INT, endIndex INT, docount BOOLEAN)
+CREATE PROCEDURE Dradefen_SelectBookByCategoryId_UserName(BigCategoryID INT, UserName VARCHAR(100),
+    startIndex INT, endIndex INT, docount BOOLEAN)
 BEGIN
-    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY b.BookId DESC) AS RowNumber, b.* FROM Book b WHERE b.BigCategoryID = BigCategoryID AND b.UserName = UserName) t
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY b.BookId DESC) AS RowNumber,
+        b.* FROM Book b WHERE b.BigCategoryID = BigCategoryID AND b.UserName = UserName) t
     WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
     IF docount THEN
         SELECT COUNT(*) FROM Book b WHERE b.BigCategoryID = BigCategoryID AND b.UserName = UserName;
@@ -264,7 +285,8 @@ CREATE TABLE Volume (
 
 CREATE PROCEDURE Dradefen_SelectVolumeByBookId(BookId INT, startIndex INT, endIndex INT, docount BOOLEAN)
 BEGIN
-    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY v.VolumeId DESC) AS RowNumber, v.* FROM Volume v WHERE v.BookId = BookId) t
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY v.VolumeId DESC) AS RowNumber,
+        v.* FROM Volume v WHERE v.BookId = BookId) t
     WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
     IF docount THEN
         SELECT COUNT(*) FROM Volume v WHERE v.BookId = BookId;
@@ -321,7 +343,8 @@ END//
 -- 某读者的收藏：行号、收藏编号，然后是书的各列
 CREATE PROCEDURE Dradefen_FavouriteBookByUser(UserName VARCHAR(100), startIndex INT, endIndex INT, docount BOOLEAN)
 BEGIN
-    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY f.Id DESC) AS RowNumber, f.Id, b.* FROM FavouriteBook f JOIN Book b ON b.BookId = f.BookId WHERE f.UserName = UserName) t
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY f.Id DESC) AS RowNumber, f.Id,
+        b.* FROM FavouriteBook f JOIN Book b ON b.BookId = f.BookId WHERE f.UserName = UserName) t
     WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
     IF docount THEN
         SELECT COUNT(*) FROM FavouriteBook f JOIN Book b ON b.BookId = f.BookId WHERE f.UserName = UserName;
@@ -366,7 +389,8 @@ END//
 -- 书的各集中的章节
 CREATE PROCEDURE Dradefen_SelectSectionsByBookId(BookId INT, startIndex INT, endIndex INT, docount BOOLEAN)
 BEGIN
-    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY s.SectionId DESC) AS RowNumber, s.* FROM Sections s JOIN Volume v ON v.VolumeId = s.VolumeId WHERE v.BookId = BookId) t
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY s.SectionId DESC) AS RowNumber,
+        s.* FROM Sections s JOIN Volume v ON v.VolumeId = s.VolumeId WHERE v.BookId = BookId) t
     WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
     IF docount THEN
         SELECT COUNT(*) FROM Sections s JOIN Volume v ON v.VolumeId = s.VolumeId WHERE v.BookId = BookId;
@@ -380,7 +404,8 @@ END//
 
 CREATE PROCEDURE Dradefen_SelectSectionsByvolumeId(VolumeId INT, startIndex INT, endIndex INT, docount BOOLEAN)
 BEGIN
-    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY s.SectionId DESC) AS RowNumber, s.* FROM Sections s WHERE s.VolumeId = VolumeId) t
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY s.SectionId DESC) AS RowNumber,
+        s.* FROM Sections s WHERE s.VolumeId = VolumeId) t
     WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
     IF docount THEN
         SELECT COUNT(*) FROM Sections s WHERE s.VolumeId = VolumeId;
@@ -389,21 +414,26 @@ END//
 
 CREATE PROCEDURE Dradefen_SelectSectionsByStateAudit(StateAudit INT, startIndex INT, endIndex INT, docount BOOLEAN)
 BEGIN
-    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY s.SectionId DESC) AS RowNumber, s.* FROM Sections s WHERE s.StateAudit = StateAudit) t
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY s.SectionId DESC) AS RowNumber,
+        s.* FROM Sections s WHERE s.StateAudit = StateAudit) t
     WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
     IF docount THEN
         SELECT COUNT(*) FROM Sections s WHERE s.StateAudit = StateAudit;
     END IF;
 END//
 
-CREATE PROCEDURE Dradefen_InsertSections(VolumeId INT, SectionTitle VARCHAR(200), CharNum INT, Contents MEDIUMTEXT, AddTime DATETIME, StateAudit INT)
+CREATE PROCEDURE Dradefen_InsertSections(VolumeId INT, SectionTitle VARCHAR(200), CharNum INT,
+    Contents MEDIUMTEXT, AddTime DATETIME, StateAudit INT)
 BEGIN
-    INSERT INTO Sections (VolumeId, SectionTitle, CharNum, Contents, AddTime, StateAudit) VALUES (VolumeId, SectionTitle, CharNum, Contents, AddTime, StateAudit);
+    INSERT INTO Sections (VolumeId, SectionTitle, CharNum, Contents, AddTime, StateAudit) VALUES (VolumeId,
+        SectionTitle, CharNum, Contents, AddTime, StateAudit);
 END//
 
-CREATE PROCEDURE Dradefen_UpdateSections(SectionId INT, VolumeId INT, SectionTitle VARCHAR(200), CharNum INT, Contents MEDIUMTEXT, AddTime DATETIME, StateAudit INT)
+CREATE PROCEDURE Dradefen_UpdateSections(SectionId INT, VolumeId INT, SectionTitle VARCHAR(200), CharNum INT,
+    Contents MEDIUMTEXT, AddTime DATETIME, StateAudit INT)
 BEGIN
-    UPDATE Sections s SET s.VolumeId = VolumeId, s.SectionTitle = SectionTitle, s.CharNum = CharNum, s.Contents = Contents, s.AddTime = AddTime, s.StateAudit = StateAudit
+    UPDATE Sections s SET s.VolumeId = VolumeId, s.SectionTitle = SectionTitle, s.CharNum = CharNum,
+        s.Contents = Contents, s.AddTime = AddTime, s.StateAudit = StateAudit
     WHERE s.SectionId = SectionId;
 END//
 
@@ -447,7 +477,8 @@ END//
 
 CREATE PROCEDURE Dradefen_SelectCommentsByBookId(BookId INT, startIndex INT, endIndex INT, docount BOOLEAN)
 BEGIN
-    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY c.CommentsId DESC) AS RowNumber, c.* FROM Comments c WHERE c.BookId = BookId) t
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY c.CommentsId DESC) AS RowNumber,
+        c.* FROM Comments c WHERE c.BookId = BookId) t
     WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
     IF docount THEN
         SELECT COUNT(*) FROM Comments c WHERE c.BookId = BookId;
@@ -464,14 +495,20 @@ BEGIN
     SELECT COUNT(*) FROM Comments;
 END//
 
-CREATE PROCEDURE Dradefen_InsertComments(BookId INT, CommentTitle VARCHAR(200), PostUser VARCHAR(100), Content TEXT, IsAudit BOOLEAN, PostTime DATETIME, IsHighlights BOOLEAN, IsTop BOOLEAN)
+CREATE PROCEDURE Dradefen_InsertComments(BookId INT, CommentTitle VARCHAR(200), PostUser VARCHAR(100),
+    Content TEXT, IsAudit BOOLEAN, PostTime DATETIME, IsHighlights BOOLEAN, IsTop BOOLEAN)
 BEGIN
-    INSERT INTO Comments (BookId, CommentTitle, PostUser, Content, IsAudit, PostTime, IsHighlights, IsTop) VALUES (BookId, CommentTitle, PostUser, Content, IsAudit, PostTime, IsHighlights, IsTop);
+    INSERT INTO Comments (BookId, CommentTitle, PostUser, Content, IsAudit, PostTime, IsHighlights,
+        IsTop) VALUES (BookId, CommentTitle, PostUser, Content, IsAudit, PostTime, IsHighlights, IsTop);
 END//
 
-CREATE PROCEDURE Dradefen_UpdateCommentsById(CommentsId INT, BookId INT, CommentTitle VARCHAR(200), PostUser VARCHAR(100), Content TEXT, IsAudit BOOLEAN, PostTime DATETIME, IsHighlights BOOLEAN, IsTop BOOLEAN)
+CREATE PROCEDURE Dradefen_UpdateCommentsById(CommentsId INT, BookId INT, CommentTitle VARCHAR(200),
+    PostUser VARCHAR(100), Content TEXT, IsAudit BOOLEAN, PostTime DATETIME, IsHighlights BOOLEAN,
+    IsTop BOOLEAN)
 BEGIN
-    UPDATE Comments c SET c.BookId = BookId, c.CommentTitle = CommentTitle, c.PostUser = PostUser, c.Content = Content, c.IsAudit = IsAudit, c.PostTime = PostTime, c.IsHighlights = IsHighlights, c.IsTop = IsTop
+    UPDATE Comments c SET c.BookId = BookId, c.CommentTitle = CommentTitle, c.PostUser = PostUser,
+        c.Content = Content, c.IsAudit = IsAudit, c.PostTime = PostTime, c.IsHighlights = IsHighlights,
+        c.IsTop = IsTop
     WHERE c.CommentsId = CommentsId;
 END//
 
@@ -573,7 +610,8 @@ END//
 
 CREATE PROCEDURE Dradefen_SelectRecdBookById(RecdCategoryId INT, startIndex INT, endIndex INT, docount BOOLEAN)
 BEGIN
-    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY r.RecdBookId DESC) AS RowNumber, r.* FROM RecdBook r WHERE r.RecdCategoryId = RecdCategoryId) t
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY r.RecdBookId DESC) AS RowNumber,
+        r.* FROM RecdBook r WHERE r.RecdCategoryId = RecdCategoryId) t
     WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
     IF docount THEN
         SELECT COUNT(*) FROM RecdBook r WHERE r.RecdCategoryId = RecdCategoryId;
@@ -598,12 +636,15 @@ END//
 
 CREATE PROCEDURE Dradefen_InsertRecdBook(RecdCategoryId INT, BookId INT, Sort INT, RecdCategoryName VARCHAR(100))
 BEGIN
-    INSERT INTO RecdBook (RecdCategoryId, BookId, Sort, RecdCategoryName) VALUES (RecdCategoryId, BookId, Sort, RecdCategoryName);
+    INSERT INTO RecdBook (RecdCategoryId, BookId, Sort, RecdCategoryName) VALUES (RecdCategoryId, BookId, Sort,
+        RecdCategoryName);
 END//
 
-CREATE PROCEDURE Dradefen_UpdateRecdBook(RecdBookId INT, RecdCategoryId INT, BookId INT, Sort INT, RecdCategoryName VARCHAR(100))
+CREATE PROCEDURE Dradefen_UpdateRecdBook(RecdBookId INT, RecdCategoryId INT, BookId INT, Sort INT,
+    RecdCategoryName VARCHAR(100))
 BEGIN
-    UPDATE RecdBook r SET r.RecdCategoryId = RecdCategoryId, r.BookId = BookId, r.Sort = Sort, r.RecdCategoryName = RecdCategoryName
+    UPDATE RecdBook r SET r.RecdCategoryId = RecdCategoryId, r.BookId = BookId, r.Sort = Sort,
+        r.RecdCategoryName = RecdCategoryName
     WHERE r.RecdBookId = RecdBookId;
 END//
 
@@ -631,7 +672,8 @@ END//
 -- 某一类别(CategoryManagerId)的权限
 CREATE PROCEDURE Dradefen_SelectAuthorityById(CategoryId INT, startIndex INT, endIndex INT, docount BOOLEAN)
 BEGIN
-    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY a.AuthorityId DESC) AS RowNumber, a.* FROM Authority a WHERE a.CategoryManagerId = CategoryId) t
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY a.AuthorityId DESC) AS RowNumber,
+        a.* FROM Authority a WHERE a.CategoryManagerId = CategoryId) t
     WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
     IF docount THEN
         SELECT COUNT(*) FROM Authority a WHERE a.CategoryManagerId = CategoryId;
@@ -691,15 +733,20 @@ BEGIN
     WHERE n.PromoteScore > m.PromoteScore ORDER BY n.PromoteScore, n.MemberGroupId LIMIT 1;
 END//
 
-CREATE PROCEDURE Dradefen_InsertMemberGroup(OUT ReturnId INT, MemberGroupName VARCHAR(100), DayRecTicket INT, DayAdTicket INT, LibraryCount INT, PromoteScore INT, Rating INT)
+CREATE PROCEDURE Dradefen_InsertMemberGroup(OUT ReturnId INT, MemberGroupName VARCHAR(100), DayRecTicket INT,
+    DayAdTicket INT, LibraryCount INT, PromoteScore INT, Rating INT)
 BEGIN
-    INSERT INTO MemberGroup (MemberGroupName, DayRecTicket, DayAdTicket, LibraryCount, PromoteScore, Rating) VALUES (MemberGroupName, DayRecTicket, DayAdTicket, LibraryCount, PromoteScore, Rating);
+    INSERT INTO MemberGroup (MemberGroupName, DayRecTicket, DayAdTicket, LibraryCount, PromoteScore,
+        Rating) VALUES (MemberGroupName, DayRecTicket, DayAdTicket, LibraryCount, PromoteScore, Rating);
     SET ReturnId = LAST_INSERT_ID();
 END//
 
-CREATE PROCEDURE Dradefen_UpdateMemberGroup(MemberGroupId INT, MemberGroupName VARCHAR(100), DayRecTicket INT, DayAdTicket INT, LibraryCount INT, PromoteScore INT, Rating INT)
+CREATE PROCEDURE Dradefen_UpdateMemberGroup(MemberGroupId INT, MemberGroupName VARCHAR(100), DayRecTicket INT,
+    DayAdTicket INT, LibraryCount INT, PromoteScore INT, Rating INT)
 BEGIN
-    UPDATE MemberGroup m SET m.MemberGroupName = MemberGroupName, m.DayRecTicket = DayRecTicket, m.DayAdTicket = DayAdTicket, m.LibraryCount = LibraryCount, m.PromoteScore = PromoteScore, m.Rating = Rating
+    UPDATE MemberGroup m SET m.MemberGroupName = MemberGroupName, m.DayRecTicket = DayRecTicket,
+        m.DayAdTicket = DayAdTicket, m.LibraryCount = LibraryCount, m.PromoteScore = PromoteScore,
+        m.Rating = Rating
     WHERE m.MemberGroupId = MemberGroupId;
 END//
 
@@ -777,14 +824,80 @@ BEGIN
     SELECT s.* FROM `SystemInfo` s ORDER BY s.SystemID DESC LIMIT 1;
 END//
 
-CREATE PROCEDURE Dradefen_InsertSystemInfo(MeshworkOpen INT, MeshworkClose TEXT, MeshworkName TEXT, MeshworkAddress TEXT, Email TEXT, Pagelayout TEXT, LoGo TEXT, MeshworkDepict TEXT, RootCopyright TEXT, Verify TEXT, PasswordEncrypt INT, LoginOpenVerify INT, LandOpenVerify INT, UtterOpenVerify INT, GetPasswordOpenVerify INT, ConfineIp TEXT, MeshworkStencil TEXT, ShowHow INT, MeshworkLang TEXT, Reada INT, StaticPage INT, SimulatePage TEXT, FileExtend TEXT, SerialiseSort TEXT, SerialiseSortLevel TEXT, AutomatismHTML INT, AutomatismAuditingBook INT, AutomatismBookChapter INT, BookAuditingChapter INT, BuildCHM INT, Chmbuild TEXT, PercolationHtml INT, PercolationUbb INT, PercolationKeyWord TEXT, HtmlMake TEXT, OpenReview INT, GrantVisitorDeliver INT, AutomatismBookDeliver INT, DeliverKeyWord TEXT, AppearDeliverTime INT, DeliverNumberRestrict INT, IntegralDeliver INT, IntegralName TEXT, LoginIntegral INT, LandAddIntegral INT, DeliverIntegral INT, HighlightIntegral INT, CommendIntegral INT, DrumbeatingIntegral INT, StageShow TEXT, SerialiseAuthor INT, SerialiseData TEXT, Serialisepopedom TEXT, InsiderEnrol INT, InsiderAuditing INT, EnrolFiltrateKeyWord TEXT, CloseInsiderExplain TEXT, InsiderEnrolConfer TEXT)
+CREATE PROCEDURE Dradefen_InsertSystemInfo(MeshworkOpen INT, MeshworkClose TEXT, MeshworkName TEXT,
+    MeshworkAddress TEXT, Email TEXT, Pagelayout TEXT, LoGo TEXT, MeshworkDepict TEXT, RootCopyright TEXT,
+    Verify TEXT, PasswordEncrypt INT, LoginOpenVerify INT, LandOpenVerify INT, UtterOpenVerify INT,
+    GetPasswordOpenVerify INT, ConfineIp TEXT, MeshworkStencil TEXT, ShowHow INT, MeshworkLang TEXT, Reada INT,
+    StaticPage INT, SimulatePage TEXT, FileExtend TEXT, SerialiseSort TEXT, SerialiseSortLevel TEXT,
+    AutomatismHTML INT, AutomatismAuditingBook INT, AutomatismBookChapter INT, BookAuditingChapter INT,
+    BuildCHM INT, Chmbuild TEXT, PercolationHtml INT, PercolationUbb INT, PercolationKeyWord TEXT,
+    HtmlMake TEXT, OpenReview INT, GrantVisitorDeliver INT, AutomatismBookDeliver INT, DeliverKeyWord TEXT,
+    AppearDeliverTime INT, DeliverNumberRestrict INT, IntegralDeliver INT, IntegralName TEXT,
+    LoginIntegral INT, LandAddIntegral INT, DeliverIntegral INT, HighlightIntegral INT, CommendIntegral INT,
+    DrumbeatingIntegral INT, StageShow TEXT, SerialiseAuthor INT, SerialiseData TEXT, Serialisepopedom TEXT,
+    InsiderEnrol INT, InsiderAuditing INT, EnrolFiltrateKeyWord TEXT, CloseInsiderExplain TEXT,
+    InsiderEnrolConfer TEXT)
 BEGIN
-    INSERT INTO `SystemInfo` (MeshworkOpen, MeshworkClose, MeshworkName, MeshworkAddress, Email, Pagelayout, LoGo, MeshworkDepict, RootCopyright, Verify, PasswordEncrypt, LoginOpenVerify, LandOpenVerify, UtterOpenVerify, GetPasswordOpenVerify, ConfineIp, MeshworkStencil, ShowHow, MeshworkLang, Reada, StaticPage, SimulatePage, FileExtend, SerialiseSort, SerialiseSortLevel, AutomatismHTML, AutomatismAuditingBook, AutomatismBookChapter, BookAuditingChapter, BuildCHM, Chmbuild, PercolationHtml, PercolationUbb, PercolationKeyWord, HtmlMake, OpenReview, GrantVisitorDeliver, AutomatismBookDeliver, DeliverKeyWord, AppearDeliverTime, DeliverNumberRestrict, IntegralDeliver, IntegralName, LoginIntegral, LandAddIntegral, DeliverIntegral, HighlightIntegral, CommendIntegral, DrumbeatingIntegral, StageShow, SerialiseAuthor, SerialiseData, Serialisepopedom, InsiderEnrol, InsiderAuditing, EnrolFiltrateKeyWord, CloseInsiderExplain, InsiderEnrolConfer) VALUES (MeshworkOpen, MeshworkClose, MeshworkName, MeshworkAddress, Email, Pagelayout, LoGo, MeshworkDepict, RootCopyright, Verify, PasswordEncrypt, LoginOpenVerify, LandOpenVerify, UtterOpenVerify, GetPasswordOpenVerify, ConfineIp, MeshworkStencil, ShowHow, MeshworkLang, Reada, StaticPage, SimulatePage, FileExtend, SerialiseSort, SerialiseSortLevel, AutomatismHTML, AutomatismAuditingBook, AutomatismBookChapter, BookAuditingChapter, BuildCHM, Chmbuild, PercolationHtml, PercolationUbb, PercolationKeyWord, HtmlMake, OpenReview, GrantVisitorDeliver, AutomatismBookDeliver, DeliverKeyWord, AppearDeliverTime, DeliverNumberRestrict, IntegralDeliver, IntegralName, LoginIntegral, LandAddIntegral, DeliverIntegral, HighlightIntegral, CommendIntegral, DrumbeatingIntegral, StageShow, SerialiseAuthor, SerialiseData, Serialisepopedom, InsiderEnrol, InsiderAuditing, EnrolFiltrateKeyWord, CloseInsiderExplain, InsiderEnrolConfer);
+    INSERT INTO `SystemInfo` (MeshworkOpen, MeshworkClose, MeshworkName, MeshworkAddress, Email, Pagelayout,
+        LoGo, MeshworkDepict, RootCopyright, Verify, PasswordEncrypt, LoginOpenVerify, LandOpenVerify,
+        UtterOpenVerify, GetPasswordOpenVerify, ConfineIp, MeshworkStencil, ShowHow, MeshworkLang, Reada,
+        StaticPage, SimulatePage, FileExtend, SerialiseSort, SerialiseSortLevel, AutomatismHTML,
+        AutomatismAuditingBook, AutomatismBookChapter, BookAuditingChapter, BuildCHM, Chmbuild,
+        PercolationHtml, PercolationUbb, PercolationKeyWord, HtmlMake, OpenReview, GrantVisitorDeliver,
+        AutomatismBookDeliver, DeliverKeyWord, AppearDeliverTime, DeliverNumberRestrict, IntegralDeliver,
+        IntegralName, LoginIntegral, LandAddIntegral, DeliverIntegral, HighlightIntegral, CommendIntegral,
+        DrumbeatingIntegral, StageShow, SerialiseAuthor, SerialiseData, Serialisepopedom, InsiderEnrol,
+        InsiderAuditing, EnrolFiltrateKeyWord, CloseInsiderExplain, InsiderEnrolConfer) VALUES (MeshworkOpen,
+        MeshworkClose, MeshworkName, MeshworkAddress, Email, Pagelayout, LoGo, MeshworkDepict, RootCopyright,
+        Verify, PasswordEncrypt, LoginOpenVerify, LandOpenVerify, UtterOpenVerify, GetPasswordOpenVerify,
+        ConfineIp, MeshworkStencil, ShowHow, MeshworkLang, Reada, StaticPage, SimulatePage, FileExtend,
+        SerialiseSort, SerialiseSortLevel, AutomatismHTML, AutomatismAuditingBook, AutomatismBookChapter,
+        BookAuditingChapter, BuildCHM, Chmbuild, PercolationHtml, PercolationUbb, PercolationKeyWord, HtmlMake,
+        OpenReview, GrantVisitorDeliver, AutomatismBookDeliver, DeliverKeyWord, AppearDeliverTime,
+        DeliverNumberRestrict, IntegralDeliver, IntegralName, LoginIntegral, LandAddIntegral, DeliverIntegral,
+        HighlightIntegral, CommendIntegral, DrumbeatingIntegral, StageShow, SerialiseAuthor, SerialiseData,
+        Serialisepopedom, InsiderEnrol, InsiderAuditing, EnrolFiltrateKeyWord, CloseInsiderExplain,
+        InsiderEnrolConfer);
 END//
 
-CREATE PROCEDURE Dradefen_UpdateSystemInfo(SystemID INT, MeshworkOpen INT, MeshworkClose TEXT, MeshworkName TEXT, MeshworkAddress TEXT, Email TEXT, Pagelayout TEXT, LoGo TEXT, MeshworkDepict TEXT, RootCopyright TEXT, Verify TEXT, PasswordEncrypt INT, LoginOpenVerify INT, LandOpenVerify INT, UtterOpenVerify INT, GetPasswordOpenVerify INT, ConfineIp TEXT, MeshworkStencil TEXT, ShowHow INT, MeshworkLang TEXT, Reada INT, StaticPage INT, SimulatePage TEXT, FileExtend TEXT, SerialiseSort TEXT, SerialiseSortLevel TEXT, AutomatismHTML INT, AutomatismAuditingBook INT, AutomatismBookChapter INT, BookAuditingChapter INT, BuildCHM INT, Chmbuild TEXT, PercolationHtml INT, PercolationUbb INT, PercolationKeyWord TEXT, HtmlMake TEXT, OpenReview INT, GrantVisitorDeliver INT, AutomatismBookDeliver INT, DeliverKeyWord TEXT, AppearDeliverTime INT, DeliverNumberRestrict INT, IntegralDeliver INT, IntegralName TEXT, LoginIntegral INT, LandAddIntegral INT, DeliverIntegral INT, HighlightIntegral INT, CommendIntegral INT, DrumbeatingIntegral INT, StageShow TEXT, SerialiseAuthor INT, SerialiseData TEXT, Serialisepopedom TEXT, InsiderEnrol INT, InsiderAuditing INT, EnrolFiltrateKeyWord TEXT, CloseInsiderExplain TEXT, InsiderEnrolConfer TEXT)
+CREATE PROCEDURE Dradefen_UpdateSystemInfo(SystemID INT, MeshworkOpen INT, MeshworkClose TEXT,
+    MeshworkName TEXT, MeshworkAddress TEXT, Email TEXT, Pagelayout TEXT, LoGo TEXT, MeshworkDepict TEXT,
+    RootCopyright TEXT, Verify TEXT, PasswordEncrypt INT, LoginOpenVerify INT, LandOpenVerify INT,
+    UtterOpenVerify INT, GetPasswordOpenVerify INT, ConfineIp TEXT, MeshworkStencil TEXT, ShowHow INT,
+    MeshworkLang TEXT, Reada INT, StaticPage INT, SimulatePage TEXT, FileExtend TEXT, SerialiseSort TEXT,
+    SerialiseSortLevel TEXT, AutomatismHTML INT, AutomatismAuditingBook INT, AutomatismBookChapter INT,
+    BookAuditingChapter INT, BuildCHM INT, Chmbuild TEXT, PercolationHtml INT, PercolationUbb INT,
+    PercolationKeyWord TEXT, HtmlMake TEXT, OpenReview INT, GrantVisitorDeliver INT, AutomatismBookDeliver INT,
+    DeliverKeyWord TEXT, AppearDeliverTime INT, DeliverNumberRestrict INT, IntegralDeliver INT,
+    IntegralName TEXT, LoginIntegral INT, LandAddIntegral INT, DeliverIntegral INT, HighlightIntegral INT,
+    CommendIntegral INT, DrumbeatingIntegral INT, StageShow TEXT, SerialiseAuthor INT, SerialiseData TEXT,
+    Serialisepopedom TEXT, InsiderEnrol INT, InsiderAuditing INT, EnrolFiltrateKeyWord TEXT,
+    CloseInsiderExplain TEXT, InsiderEnrolConfer TEXT)
 BEGIN
-    UPDATE `SystemInfo` s SET s.MeshworkOpen = MeshworkOpen, s.MeshworkClose = MeshworkClose, s.MeshworkName = MeshworkName, s.MeshworkAddress = MeshworkAddress, s.Email = Email, s.Pagelayout = Pagelayout, s.LoGo = LoGo, s.MeshworkDepict = MeshworkDepict, s.RootCopyright = RootCopyright, s.Verify = Verify, s.PasswordEncrypt = PasswordEncrypt, s.LoginOpenVerify = LoginOpenVerify, s.LandOpenVerify = LandOpenVerify, s.UtterOpenVerify = UtterOpenVerify, s.GetPasswordOpenVerify = GetPasswordOpenVerify, s.ConfineIp = ConfineIp, s.MeshworkStencil = MeshworkStencil, s.ShowHow = ShowHow, s.MeshworkLang = MeshworkLang, s.Reada = Reada, s.StaticPage = StaticPage, s.SimulatePage = SimulatePage, s.FileExtend = FileExtend, s.SerialiseSort = SerialiseSort, s.SerialiseSortLevel = SerialiseSortLevel, s.AutomatismHTML = AutomatismHTML, s.AutomatismAuditingBook = AutomatismAuditingBook, s.AutomatismBookChapter = AutomatismBookChapter, s.BookAuditingChapter = BookAuditingChapter, s.BuildCHM = BuildCHM, s.Chmbuild = Chmbuild, s.PercolationHtml = PercolationHtml, s.PercolationUbb = PercolationUbb, s.PercolationKeyWord = PercolationKeyWord, s.HtmlMake = HtmlMake, s.OpenReview = OpenReview, s.GrantVisitorDeliver = GrantVisitorDeliver, s.AutomatismBookDeliver = AutomatismBookDeliver, s.DeliverKeyWord = DeliverKeyWord, s.AppearDeliverTime = AppearDeliverTime, s.DeliverNumberRestrict = DeliverNumberRestrict, s.IntegralDeliver = IntegralDeliver, s.IntegralName = IntegralName, s.LoginIntegral = LoginIntegral, s.LandAddIntegral = LandAddIntegral, s.DeliverIntegral = DeliverIntegral, s.HighlightIntegral = HighlightIntegral, s.CommendIntegral = CommendIntegral, s.DrumbeatingIntegral = DrumbeatingIntegral, s.StageShow = StageShow, s.SerialiseAuthor = SerialiseAuthor, s.SerialiseData = SerialiseData, s.Serialisepopedom = Serialisepopedom, s.InsiderEnrol = InsiderEnrol, s.InsiderAuditing = InsiderAuditing, s.EnrolFiltrateKeyWord = EnrolFiltrateKeyWord, s.CloseInsiderExplain = CloseInsiderExplain, s.InsiderEnrolConfer = InsiderEnrolConfer
+    UPDATE `SystemInfo` s SET s.MeshworkOpen = MeshworkOpen, s.MeshworkClose = MeshworkClose,
+        s.MeshworkName = MeshworkName, s.MeshworkAddress = MeshworkAddress, s.Email = Email,
+        s.Pagelayout = Pagelayout, s.LoGo = LoGo, s.MeshworkDepict = MeshworkDepict,
+        s.RootCopyright = RootCopyright, s.Verify = Verify, s.PasswordEncrypt = PasswordEncrypt,
+        s.LoginOpenVerify = LoginOpenVerify, s.LandOpenVerify = LandOpenVerify,
+        s.UtterOpenVerify = UtterOpenVerify, s.GetPasswordOpenVerify = GetPasswordOpenVerify,
+        s.ConfineIp = ConfineIp, s.MeshworkStencil = MeshworkStencil, s.ShowHow = ShowHow,
+        s.MeshworkLang = MeshworkLang, s.Reada = Reada, s.StaticPage = StaticPage,
+        s.SimulatePage = SimulatePage, s.FileExtend = FileExtend, s.SerialiseSort = SerialiseSort,
+        s.SerialiseSortLevel = SerialiseSortLevel, s.AutomatismHTML = AutomatismHTML,
+        s.AutomatismAuditingBook = AutomatismAuditingBook, s.AutomatismBookChapter = AutomatismBookChapter,
+        s.BookAuditingChapter = BookAuditingChapter, s.BuildCHM = BuildCHM, s.Chmbuild = Chmbuild,
+        s.PercolationHtml = PercolationHtml, s.PercolationUbb = PercolationUbb,
+        s.PercolationKeyWord = PercolationKeyWord, s.HtmlMake = HtmlMake, s.OpenReview = OpenReview,
+        s.GrantVisitorDeliver = GrantVisitorDeliver, s.AutomatismBookDeliver = AutomatismBookDeliver,
+        s.DeliverKeyWord = DeliverKeyWord, s.AppearDeliverTime = AppearDeliverTime,
+        s.DeliverNumberRestrict = DeliverNumberRestrict, s.IntegralDeliver = IntegralDeliver,
+        s.IntegralName = IntegralName, s.LoginIntegral = LoginIntegral, s.LandAddIntegral = LandAddIntegral,
+        s.DeliverIntegral = DeliverIntegral, s.HighlightIntegral = HighlightIntegral,
+        s.CommendIntegral = CommendIntegral, s.DrumbeatingIntegral = DrumbeatingIntegral,
+        s.StageShow = StageShow, s.SerialiseAuthor = SerialiseAuthor, s.SerialiseData = SerialiseData,
+        s.Serialisepopedom = Serialisepopedom, s.InsiderEnrol = InsiderEnrol,
+        s.InsiderAuditing = InsiderAuditing, s.EnrolFiltrateKeyWord = EnrolFiltrateKeyWord,
+        s.CloseInsiderExplain = CloseInsiderExplain, s.InsiderEnrolConfer = InsiderEnrolConfer
     WHERE s.SystemID = SystemID;
 END//
 
@@ -832,14 +945,47 @@ BEGIN
     SELECT s.* FROM `View` s ORDER BY s.ViewId DESC LIMIT 1;
 END//
 
-CREATE PROCEDURE Dradefen_InsertView(VipTable TEXT, PubliTable TEXT, ChiefTable INT, MonthTable INT, WeekTable INT, DayTable INT, NewBookWarehouse TEXT, Pop INT, ChiefTaxis INT, NewReview TEXT, NewBookTaxis INT, SortReviewTable TEXT, AuthorshipReviewTable TEXT, VouchTaxis INT, DifferentAuthorLeague TEXT, NewAuthorLeague TEXT, TowneeAuthor TEXT, SpecialAuthor TEXT, NewVouch TEXT, NewAppear TEXT, ReadingGift INT, FirstSoulCivil TEXT, FirstSoulRow TEXT, SortTransfer TEXT, ChiefReadingTaxis INT, SortPopTaxis INT, SoulCivilVouch TEXT, NewSoulCivil TEXT, SoulCivilPop TEXT, SoulCivilRow TEXT, CivilVouchTaxis INT, IntegralTaxis INT, IntegralTaxisRow TEXT)
+CREATE PROCEDURE Dradefen_InsertView(VipTable TEXT, PubliTable TEXT, ChiefTable INT, MonthTable INT,
+    WeekTable INT, DayTable INT, NewBookWarehouse TEXT, Pop INT, ChiefTaxis INT, NewReview TEXT,
+    NewBookTaxis INT, SortReviewTable TEXT, AuthorshipReviewTable TEXT, VouchTaxis INT,
+    DifferentAuthorLeague TEXT, NewAuthorLeague TEXT, TowneeAuthor TEXT, SpecialAuthor TEXT, NewVouch TEXT,
+    NewAppear TEXT, ReadingGift INT, FirstSoulCivil TEXT, FirstSoulRow TEXT, SortTransfer TEXT,
+    ChiefReadingTaxis INT, SortPopTaxis INT, SoulCivilVouch TEXT, NewSoulCivil TEXT, SoulCivilPop TEXT,
+    SoulCivilRow TEXT, CivilVouchTaxis INT, IntegralTaxis INT, IntegralTaxisRow TEXT)
 BEGIN
-    INSERT INTO `View` (VipTable, PubliTable, ChiefTable, MonthTable, WeekTable, DayTable, NewBookWarehouse, Pop, ChiefTaxis, NewReview, NewBookTaxis, SortReviewTable, AuthorshipReviewTable, VouchTaxis, DifferentAuthorLeague, NewAuthorLeague, TowneeAuthor, SpecialAuthor, NewVouch, NewAppear, ReadingGift, FirstSoulCivil, FirstSoulRow, SortTransfer, ChiefReadingTaxis, SortPopTaxis, SoulCivilVouch, NewSoulCivil, SoulCivilPop, SoulCivilRow, CivilVouchTaxis, IntegralTaxis, IntegralTaxisRow) VALUES (VipTable, PubliTable, ChiefTable, MonthTable, WeekTable, DayTable, NewBookWarehouse, Pop, ChiefTaxis, NewReview, NewBookTaxis, SortReviewTable, AuthorshipReviewTable, VouchTaxis, DifferentAuthorLeague, NewAuthorLeague, TowneeAuthor, SpecialAuthor, NewVouch, NewAppear, ReadingGift, FirstSoulCivil, FirstSoulRow, SortTransfer, ChiefReadingTaxis, SortPopTaxis, SoulCivilVouch, NewSoulCivil, SoulCivilPop, SoulCivilRow, CivilVouchTaxis, IntegralTaxis, IntegralTaxisRow);
+    INSERT INTO `View` (VipTable, PubliTable, ChiefTable, MonthTable, WeekTable, DayTable, NewBookWarehouse,
+        Pop, ChiefTaxis, NewReview, NewBookTaxis, SortReviewTable, AuthorshipReviewTable, VouchTaxis,
+        DifferentAuthorLeague, NewAuthorLeague, TowneeAuthor, SpecialAuthor, NewVouch, NewAppear, ReadingGift,
+        FirstSoulCivil, FirstSoulRow, SortTransfer, ChiefReadingTaxis, SortPopTaxis, SoulCivilVouch,
+        NewSoulCivil, SoulCivilPop, SoulCivilRow, CivilVouchTaxis, IntegralTaxis,
+        IntegralTaxisRow) VALUES (VipTable, PubliTable, ChiefTable, MonthTable, WeekTable, DayTable,
+        NewBookWarehouse, Pop, ChiefTaxis, NewReview, NewBookTaxis, SortReviewTable, AuthorshipReviewTable,
+        VouchTaxis, DifferentAuthorLeague, NewAuthorLeague, TowneeAuthor, SpecialAuthor, NewVouch, NewAppear,
+        ReadingGift, FirstSoulCivil, FirstSoulRow, SortTransfer, ChiefReadingTaxis, SortPopTaxis,
+        SoulCivilVouch, NewSoulCivil, SoulCivilPop, SoulCivilRow, CivilVouchTaxis, IntegralTaxis,
+        IntegralTaxisRow);
 END//
 
-CREATE PROCEDURE Dradefen_UpdateViewById(ViewId INT, VipTable TEXT, PubliTable TEXT, ChiefTable INT, MonthTable INT, WeekTable INT, DayTable INT, NewBookWarehouse TEXT, Pop INT, ChiefTaxis INT, NewReview TEXT, NewBookTaxis INT, SortReviewTable TEXT, AuthorshipReviewTable TEXT, VouchTaxis INT, DifferentAuthorLeague TEXT, NewAuthorLeague TEXT, TowneeAuthor TEXT, SpecialAuthor TEXT, NewVouch TEXT, NewAppear TEXT, ReadingGift INT, FirstSoulCivil TEXT, FirstSoulRow TEXT, SortTransfer TEXT, ChiefReadingTaxis INT, SortPopTaxis INT, SoulCivilVouch TEXT, NewSoulCivil TEXT, SoulCivilPop TEXT, SoulCivilRow TEXT, CivilVouchTaxis INT, IntegralTaxis INT, IntegralTaxisRow TEXT)
+CREATE PROCEDURE Dradefen_UpdateViewById(ViewId INT, VipTable TEXT, PubliTable TEXT, ChiefTable INT,
+    MonthTable INT, WeekTable INT, DayTable INT, NewBookWarehouse TEXT, Pop INT, ChiefTaxis INT,
+    NewReview TEXT, NewBookTaxis INT, SortReviewTable TEXT, AuthorshipReviewTable TEXT, VouchTaxis INT,
+    DifferentAuthorLeague TEXT, NewAuthorLeague TEXT, TowneeAuthor TEXT, SpecialAuthor TEXT, NewVouch TEXT,
+    NewAppear TEXT, ReadingGift INT, FirstSoulCivil TEXT, FirstSoulRow TEXT, SortTransfer TEXT,
+    ChiefReadingTaxis INT, SortPopTaxis INT, SoulCivilVouch TEXT, NewSoulCivil TEXT, SoulCivilPop TEXT,
+    SoulCivilRow TEXT, CivilVouchTaxis INT, IntegralTaxis INT, IntegralTaxisRow TEXT)
 BEGIN
-    UPDATE `View` s SET s.VipTable = VipTable, s.PubliTable = PubliTable, s.ChiefTable = ChiefTable, s.MonthTable = MonthTable, s.WeekTable = WeekTable, s.DayTable = DayTable, s.NewBookWarehouse = NewBookWarehouse, s.Pop = Pop, s.ChiefTaxis = ChiefTaxis, s.NewReview = NewReview, s.NewBookTaxis = NewBookTaxis, s.SortReviewTable = SortReviewTable, s.AuthorshipReviewTable = AuthorshipReviewTable, s.VouchTaxis = VouchTaxis, s.DifferentAuthorLeague = DifferentAuthorLeague, s.NewAuthorLeague = NewAuthorLeague, s.TowneeAuthor = TowneeAuthor, s.SpecialAuthor = SpecialAuthor, s.NewVouch = NewVouch, s.NewAppear = NewAppear, s.ReadingGift = ReadingGift, s.FirstSoulCivil = FirstSoulCivil, s.FirstSoulRow = FirstSoulRow, s.SortTransfer = SortTransfer, s.ChiefReadingTaxis = ChiefReadingTaxis, s.SortPopTaxis = SortPopTaxis, s.SoulCivilVouch = SoulCivilVouch, s.NewSoulCivil = NewSoulCivil, s.SoulCivilPop = SoulCivilPop, s.SoulCivilRow = SoulCivilRow, s.CivilVouchTaxis = CivilVouchTaxis, s.IntegralTaxis = IntegralTaxis, s.IntegralTaxisRow = IntegralTaxisRow
+    UPDATE `View` s SET s.VipTable = VipTable, s.PubliTable = PubliTable, s.ChiefTable = ChiefTable,
+        s.MonthTable = MonthTable, s.WeekTable = WeekTable, s.DayTable = DayTable,
+        s.NewBookWarehouse = NewBookWarehouse, s.Pop = Pop, s.ChiefTaxis = ChiefTaxis, s.NewReview = NewReview,
+        s.NewBookTaxis = NewBookTaxis, s.SortReviewTable = SortReviewTable,
+        s.AuthorshipReviewTable = AuthorshipReviewTable, s.VouchTaxis = VouchTaxis,
+        s.DifferentAuthorLeague = DifferentAuthorLeague, s.NewAuthorLeague = NewAuthorLeague,
+        s.TowneeAuthor = TowneeAuthor, s.SpecialAuthor = SpecialAuthor, s.NewVouch = NewVouch,
+        s.NewAppear = NewAppear, s.ReadingGift = ReadingGift, s.FirstSoulCivil = FirstSoulCivil,
+        s.FirstSoulRow = FirstSoulRow, s.SortTransfer = SortTransfer, s.ChiefReadingTaxis = ChiefReadingTaxis,
+        s.SortPopTaxis = SortPopTaxis, s.SoulCivilVouch = SoulCivilVouch, s.NewSoulCivil = NewSoulCivil,
+        s.SoulCivilPop = SoulCivilPop, s.SoulCivilRow = SoulCivilRow, s.CivilVouchTaxis = CivilVouchTaxis,
+        s.IntegralTaxis = IntegralTaxis, s.IntegralTaxisRow = IntegralTaxisRow
     WHERE s.ViewId = ViewId;
 END//
 
@@ -905,21 +1051,41 @@ END//
 
 CREATE PROCEDURE Dradefen_SelectAptitudecolleCtionCyclostyleList(startIndex INT, endIndex INT, docount BOOLEAN)
 BEGIN
-    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY x.CyclostyleID DESC) AS RowNumber, x.* FROM AptitudecolleCtionCyclostyle x) t
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY x.CyclostyleID DESC) AS RowNumber,
+        x.* FROM AptitudecolleCtionCyclostyle x) t
     WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
     IF docount THEN
         SELECT COUNT(*) FROM AptitudecolleCtionCyclostyle x;
     END IF;
 END//
 
-CREATE PROCEDURE Dradefen_InsertPagerAptitudecolleCtionCyclostyle(CyclostyleName TEXT, AppCyclostyleVolume TEXT, BookInfoAddress TEXT, ListAddress TEXT, CollectionLabel TEXT, FiltrateBigBound TEXT, BookNameBound TEXT, AuthorBound TEXT, IntroBound TEXT, KeywordBound TEXT, StairSortCatalog TEXT, LightSortCatalog TEXT, CoverImage TEXT, BookEstate TEXT, Verdict404Error TEXT, DelLetter TEXT)
+CREATE PROCEDURE Dradefen_InsertPagerAptitudecolleCtionCyclostyle(CyclostyleName TEXT,
+    AppCyclostyleVolume TEXT, BookInfoAddress TEXT, ListAddress TEXT, CollectionLabel TEXT,
+    FiltrateBigBound TEXT, BookNameBound TEXT, AuthorBound TEXT, IntroBound TEXT, KeywordBound TEXT,
+    StairSortCatalog TEXT, LightSortCatalog TEXT, CoverImage TEXT, BookEstate TEXT, Verdict404Error TEXT,
+    DelLetter TEXT)
 BEGIN
-    INSERT INTO AptitudecolleCtionCyclostyle (CyclostyleName, AppCyclostyleVolume, BookInfoAddress, ListAddress, CollectionLabel, FiltrateBigBound, BookNameBound, AuthorBound, IntroBound, KeywordBound, StairSortCatalog, LightSortCatalog, CoverImage, BookEstate, Verdict404Error, DelLetter) VALUES (CyclostyleName, AppCyclostyleVolume, BookInfoAddress, ListAddress, CollectionLabel, FiltrateBigBound, BookNameBound, AuthorBound, IntroBound, KeywordBound, StairSortCatalog, LightSortCatalog, CoverImage, BookEstate, Verdict404Error, DelLetter);
+    INSERT INTO AptitudecolleCtionCyclostyle (CyclostyleName, AppCyclostyleVolume, BookInfoAddress,
+        ListAddress, CollectionLabel, FiltrateBigBound, BookNameBound, AuthorBound, IntroBound, KeywordBound,
+        StairSortCatalog, LightSortCatalog, CoverImage, BookEstate, Verdict404Error,
+        DelLetter) VALUES (CyclostyleName, AppCyclostyleVolume, BookInfoAddress, ListAddress, CollectionLabel,
+        FiltrateBigBound, BookNameBound, AuthorBound, IntroBound, KeywordBound, StairSortCatalog,
+        LightSortCatalog, CoverImage, BookEstate, Verdict404Error, DelLetter);
 END//
 
-CREATE PROCEDURE Dradefen_UpdatePagerAptitudecolleCtionCyclostyle(CyclostyleID INT, CyclostyleName TEXT, AppCyclostyleVolume TEXT, BookInfoAddress TEXT, ListAddress TEXT, CollectionLabel TEXT, FiltrateBigBound TEXT, BookNameBound TEXT, AuthorBound TEXT, IntroBound TEXT, KeywordBound TEXT, StairSortCatalog TEXT, LightSortCatalog TEXT, CoverImage TEXT, BookEstate TEXT, Verdict404Error TEXT, DelLetter TEXT)
+CREATE PROCEDURE Dradefen_UpdatePagerAptitudecolleCtionCyclostyle(CyclostyleID INT, CyclostyleName TEXT,
+    AppCyclostyleVolume TEXT, BookInfoAddress TEXT, ListAddress TEXT, CollectionLabel TEXT,
+    FiltrateBigBound TEXT, BookNameBound TEXT, AuthorBound TEXT, IntroBound TEXT, KeywordBound TEXT,
+    StairSortCatalog TEXT, LightSortCatalog TEXT, CoverImage TEXT, BookEstate TEXT, Verdict404Error TEXT,
+    DelLetter TEXT)
 BEGIN
-    UPDATE AptitudecolleCtionCyclostyle x SET x.CyclostyleName = CyclostyleName, x.AppCyclostyleVolume = AppCyclostyleVolume, x.BookInfoAddress = BookInfoAddress, x.ListAddress = ListAddress, x.CollectionLabel = CollectionLabel, x.FiltrateBigBound = FiltrateBigBound, x.BookNameBound = BookNameBound, x.AuthorBound = AuthorBound, x.IntroBound = IntroBound, x.KeywordBound = KeywordBound, x.StairSortCatalog = StairSortCatalog, x.LightSortCatalog = LightSortCatalog, x.CoverImage = CoverImage, x.BookEstate = BookEstate, x.Verdict404Error = Verdict404Error, x.DelLetter = DelLetter
+    UPDATE AptitudecolleCtionCyclostyle x SET x.CyclostyleName = CyclostyleName,
+        x.AppCyclostyleVolume = AppCyclostyleVolume, x.BookInfoAddress = BookInfoAddress,
+        x.ListAddress = ListAddress, x.CollectionLabel = CollectionLabel,
+        x.FiltrateBigBound = FiltrateBigBound, x.BookNameBound = BookNameBound, x.AuthorBound = AuthorBound,
+        x.IntroBound = IntroBound, x.KeywordBound = KeywordBound, x.StairSortCatalog = StairSortCatalog,
+        x.LightSortCatalog = LightSortCatalog, x.CoverImage = CoverImage, x.BookEstate = BookEstate,
+        x.Verdict404Error = Verdict404Error, x.DelLetter = DelLetter
     WHERE x.CyclostyleID = CyclostyleID;
 END//
 
@@ -950,21 +1116,35 @@ END//
 
 CREATE PROCEDURE Dradefen_SelectCollectionCyclostyleList(startIndex INT, endIndex INT, docount BOOLEAN)
 BEGIN
-    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY x.CyclostyleID DESC) AS RowNumber, x.* FROM CollectionCyclostyle x) t
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY x.CyclostyleID DESC) AS RowNumber,
+        x.* FROM CollectionCyclostyle x) t
     WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
     IF docount THEN
         SELECT COUNT(*) FROM CollectionCyclostyle x;
     END IF;
 END//
 
-CREATE PROCEDURE Dradefen_InsertCollectionCyclostyle(CyclostyleName TEXT, FiltrateBigBound TEXT, FiltrateVolumeBound TEXT, FiltrateVolumeTitle TEXT, FiltrateChapter TEXT, FiltrateChapterID INT, FiltrateChapterTitle TEXT, FiltrateContent TEXT, DelChapter TEXT, FiltrateTime TEXT)
+CREATE PROCEDURE Dradefen_InsertCollectionCyclostyle(CyclostyleName TEXT, FiltrateBigBound TEXT,
+    FiltrateVolumeBound TEXT, FiltrateVolumeTitle TEXT, FiltrateChapter TEXT, FiltrateChapterID INT,
+    FiltrateChapterTitle TEXT, FiltrateContent TEXT, DelChapter TEXT, FiltrateTime TEXT)
 BEGIN
-    INSERT INTO CollectionCyclostyle (CyclostyleName, FiltrateBigBound, FiltrateVolumeBound, FiltrateVolumeTitle, FiltrateChapter, FiltrateChapterID, FiltrateChapterTitle, FiltrateContent, DelChapter, FiltrateTime) VALUES (CyclostyleName, FiltrateBigBound, FiltrateVolumeBound, FiltrateVolumeTitle, FiltrateChapter, FiltrateChapterID, FiltrateChapterTitle, FiltrateContent, DelChapter, FiltrateTime);
+    INSERT INTO CollectionCyclostyle (CyclostyleName, FiltrateBigBound, FiltrateVolumeBound,
+        FiltrateVolumeTitle, FiltrateChapter, FiltrateChapterID, FiltrateChapterTitle, FiltrateContent,
+        DelChapter, FiltrateTime) VALUES (CyclostyleName, FiltrateBigBound, FiltrateVolumeBound,
+        FiltrateVolumeTitle, FiltrateChapter, FiltrateChapterID, FiltrateChapterTitle, FiltrateContent,
+        DelChapter, FiltrateTime);
 END//
 
-CREATE PROCEDURE Dradefen_UpdateCollectionCyclostyle(CyclostyleID INT, CyclostyleName TEXT, FiltrateBigBound TEXT, FiltrateVolumeBound TEXT, FiltrateVolumeTitle TEXT, FiltrateChapter TEXT, FiltrateChapterID INT, FiltrateChapterTitle TEXT, FiltrateContent TEXT, DelChapter TEXT, FiltrateTime TEXT)
+CREATE PROCEDURE Dradefen_UpdateCollectionCyclostyle(CyclostyleID INT, CyclostyleName TEXT,
+    FiltrateBigBound TEXT, FiltrateVolumeBound TEXT, FiltrateVolumeTitle TEXT, FiltrateChapter TEXT,
+    FiltrateChapterID INT, FiltrateChapterTitle TEXT, FiltrateContent TEXT, DelChapter TEXT,
+    FiltrateTime TEXT)
 BEGIN
-    UPDATE CollectionCyclostyle x SET x.CyclostyleName = CyclostyleName, x.FiltrateBigBound = FiltrateBigBound, x.FiltrateVolumeBound = FiltrateVolumeBound, x.FiltrateVolumeTitle = FiltrateVolumeTitle, x.FiltrateChapter = FiltrateChapter, x.FiltrateChapterID = FiltrateChapterID, x.FiltrateChapterTitle = FiltrateChapterTitle, x.FiltrateContent = FiltrateContent, x.DelChapter = DelChapter, x.FiltrateTime = FiltrateTime
+    UPDATE CollectionCyclostyle x SET x.CyclostyleName = CyclostyleName, x.FiltrateBigBound = FiltrateBigBound,
+        x.FiltrateVolumeBound = FiltrateVolumeBound, x.FiltrateVolumeTitle = FiltrateVolumeTitle,
+        x.FiltrateChapter = FiltrateChapter, x.FiltrateChapterID = FiltrateChapterID,
+        x.FiltrateChapterTitle = FiltrateChapterTitle, x.FiltrateContent = FiltrateContent,
+        x.DelChapter = DelChapter, x.FiltrateTime = FiltrateTime
     WHERE x.CyclostyleID = CyclostyleID;
 END//
 
@@ -990,21 +1170,29 @@ END//
 
 CREATE PROCEDURE Dradefen_SelectCollectionBookCyclostyleList(startIndex INT, endIndex INT, docount BOOLEAN)
 BEGIN
-    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY x.CollectionCyclostyleID DESC) AS RowNumber, x.* FROM CollectionBookCyclostyle x) t
+    SELECT t.* FROM (SELECT ROW_NUMBER() OVER (ORDER BY x.CollectionCyclostyleID DESC) AS RowNumber,
+        x.* FROM CollectionBookCyclostyle x) t
     WHERE t.RowNumber BETWEEN startIndex AND endIndex ORDER BY t.RowNumber;
     IF docount THEN
         SELECT COUNT(*) FROM CollectionBookCyclostyle x;
     END IF;
 END//
 
-CREATE PROCEDURE Dradefen_InsertCollectionBookCyclostyle(CollectionCyclostyleName TEXT, ReadBook TEXT, CollectionAddress TEXT, CollectionBookID INT, CollectionContentAddress TEXT)
+CREATE PROCEDURE Dradefen_InsertCollectionBookCyclostyle(CollectionCyclostyleName TEXT, ReadBook TEXT,
+    CollectionAddress TEXT, CollectionBookID INT, CollectionContentAddress TEXT)
 BEGIN
-    INSERT INTO CollectionBookCyclostyle (CollectionCyclostyleName, ReadBook, CollectionAddress, CollectionBookID, CollectionContentAddress) VALUES (CollectionCyclostyleName, ReadBook, CollectionAddress, CollectionBookID, CollectionContentAddress);
+    INSERT INTO CollectionBookCyclostyle (CollectionCyclostyleName, ReadBook, CollectionAddress,
+        CollectionBookID, CollectionContentAddress) VALUES (CollectionCyclostyleName, ReadBook,
+        CollectionAddress, CollectionBookID, CollectionContentAddress);
 END//
 
-CREATE PROCEDURE Dradefen_UpdateCollectionBookCyclostyle(CollectionCyclostyleID INT, CollectionCyclostyleName TEXT, ReadBook TEXT, CollectionAddress TEXT, CollectionBookID INT, CollectionContentAddress TEXT)
+CREATE PROCEDURE Dradefen_UpdateCollectionBookCyclostyle(CollectionCyclostyleID INT,
+    CollectionCyclostyleName TEXT, ReadBook TEXT, CollectionAddress TEXT, CollectionBookID INT,
+    CollectionContentAddress TEXT)
 BEGIN
-    UPDATE CollectionBookCyclostyle x SET x.CollectionCyclostyleName = CollectionCyclostyleName, x.ReadBook = ReadBook, x.CollectionAddress = CollectionAddress, x.CollectionBookID = CollectionBookID, x.CollectionContentAddress = CollectionContentAddress
+    UPDATE CollectionBookCyclostyle x SET x.CollectionCyclostyleName = CollectionCyclostyleName,
+        x.ReadBook = ReadBook, x.CollectionAddress = CollectionAddress, x.CollectionBookID = CollectionBookID,
+        x.CollectionContentAddress = CollectionContentAddress
     WHERE x.CollectionCyclostyleID = CollectionCyclostyleID;
 END//
 
