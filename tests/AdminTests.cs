@@ -60,6 +60,9 @@ namespace Backend.Tests
             Assert.Equal(low, memberGroups.GetNextMemberGroupById(middle).MemberGroupId);
             Assert.Equal(1, memberGroups.RemoveMemberGroup(middle));
             Assert.Null(memberGroups.GetMemberGroupById(middle));
+            // 下一级会员组看的是全部会员组，所以不留下这些会员组
+            memberGroups.RemoveMemberGroup(low);
+            memberGroups.RemoveMemberGroup(top);
         }
 
         /// <summary>
