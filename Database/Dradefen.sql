@@ -144,7 +144,7 @@ END//
 
 CREATE PROCEDURE Dradefen_SelectBookById(BookId INT)
 BEGIN
-    SELECT b.* FROM Book b WHERE b.BookId = BookId ORDER BY b.BookId DESC;
+    SELECT b.* FROM Book b WHERE b.BookId = BookId;
 END//
 
 CREATE PROCEDURE Dradefen_SelectTopBookList(Count INT)
