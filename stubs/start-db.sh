@@ -18,7 +18,7 @@ if ! mariadb-admin --socket="$sock" -u root ping >/dev/null 2>&1; then
     mkdir -p "$data"
     mariadb-install-db --user=root --datadir="$data" >"$data/install.log" 2>&1
   fi
-  # 数据层不关闭它的读取器，每个读取器在被回收前都占着一个连接，所以给足 max_connections
+  # 连接池已关闭，每个读取器在关闭前都占着一个连接（GetFavouriteBookByUser 返回的读取器由调用者关闭），所以给足 max_connections
   setsid mariadbd --user=root --datadir="$data" --socket="$sock" --pid-file="$data/mysqld.pid" \
     --bind-address=127.0.0.1 --port=3307 --max-connections=5000 \
     --log-error="$data/error.log" </dev/null >/dev/null 2>&1 &

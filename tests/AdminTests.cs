@@ -121,6 +121,29 @@ namespace Backend.Tests
         }
 
         /// <summary>
+        /// 权限、会员组(含添加)、网站配置、视图与后台管理树都关闭了各自的连接
+        /// </summary>
+        [Fact]
+        public void CallsCloseTheirConnections()
+        {
+            PagerParameter pager = new PagerParameter(1, 10, true);
+            TestData.AssertClosesConnections(() =>
+            {
+                authorities.GetAllAuthority(pager);
+                authorities.GetAuthorityById(pager, -1);
+                int id = memberGroups.AddMemberGroup(new Model.MemberGroup(0, "举人", 1, 1, 10, 1, 1));
+                memberGroups.GetMemberGroup(pager);
+                memberGroups.GetAllMemberGroup();
+                memberGroups.GetNextMemberGroupById(id);
+                memberGroups.GetMemberGroupById(id);
+                memberGroups.RemoveMemberGroup(id);
+                BLLFactory.BusinessLogic.CreateSystemInfo().GetAllSystemInfo();
+                BLLFactory.BusinessLogic.CreateView().GetAllView();
+                new BLL.Other().GetAdminTree(-1);
+            });
+        }
+
+        /// <summary>
         /// 出错路径：不存在的编号、超出末页的分页
         /// </summary>
         [Fact]

@@ -164,6 +164,22 @@ namespace Backend.Tests
         }
 
         /// <summary>
+        /// 书与集的查询都关闭了各自的连接
+        /// </summary>
+        [Fact]
+        public void QueriesCloseTheirConnections()
+        {
+            Model.Book book = TestData.AddBook();
+            TestData.AssertClosesConnections(() =>
+            {
+                books.GetBookById(book.BookId);
+                volumes.GetVolumeByBookId(book.BookId);
+                volumes.GetVolumeByBookId(book.BookId, new PagerParameter(1, 10, true));
+                volumes.GetVolumeByVolumeId(-1);
+            });
+        }
+
+        /// <summary>
         /// 出错路径：不存在的编号、超出末页的分页
         /// </summary>
         [Fact]
@@ -176,7 +192,7 @@ namespace Backend.Tests
             Assert.Equal(0, books.TotalClick(-1));
             Assert.Equal(0, favourites.RemoveFavouriteBook(-1));
             Assert.Equal(0, favourites.GetFavouriteBookCount("没有收藏的读者"));
-            Assert.Throws<InvalidOperationException>(() => books.GetBookName(-1));
+            Assert.Null(books.GetBookName(-1));
             Assert.Empty(books.GetAllBook(new PagerParameter(1000000, 1000010, true)));
         }
     }

@@ -40,5 +40,21 @@ namespace Backend.Tests
             Assert.Null(manager.GetCategory(secondId));
             Assert.Equal(1, manager.GetCategoryCountBySuperiorId(parentId));
         }
+
+        /// <summary>
+        /// 添加与各个查询都关闭了各自的连接
+        /// </summary>
+        [Fact]
+        public void CallsCloseTheirConnections()
+        {
+            TestData.AssertClosesConnections(() =>
+            {
+                int id = manager.AddCategory(new Model.CategoryManager(0, 0, "武侠", true));
+                manager.GetAllCategory();
+                manager.GetCategory(id);
+                manager.GetCategoryList(id);
+                manager.GetCategoryBySuperiorId(id, new Model.PagerParameter(1, 10, true));
+            });
+        }
     }
 }

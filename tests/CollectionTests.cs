@@ -91,6 +91,26 @@ namespace Backend.Tests
         }
 
         /// <summary>
+        /// 新闻采集与各采集模版的查询都关闭了各自的连接
+        /// </summary>
+        [Fact]
+        public void QueriesCloseTheirConnections()
+        {
+            PagerParameter pager = new PagerParameter(1, 10, true);
+            TestData.AssertClosesConnections(() =>
+            {
+                news.GetNewsCollection(pager);
+                news.GetNews(-1);
+                bookPages.SelectAptitudecolleCtionCyclostyle(-1);
+                bookPages.SelectAptitudecolleCtionCyclostyleList(pager);
+                chapters.GetCollectionCyclostyle(-1);
+                chapters.GetCollectionCyclostyleList(pager);
+                bookEntries.GetCollectionBookCyclostyle(-1);
+                bookEntries.GetCollectionBookCyclostyleList(pager);
+            });
+        }
+
+        /// <summary>
         /// 出错路径：不存在的编号、超出末页的分页
         /// </summary>
         [Fact]

@@ -155,6 +155,37 @@ namespace Backend.Tests
         }
 
         /// <summary>
+        /// 章节、评论、推荐类别与推荐图书的查询(及推荐类别的添加)都关闭了各自的连接
+        /// </summary>
+        [Fact]
+        public void CallsCloseTheirConnections()
+        {
+            PagerParameter pager = new PagerParameter(1, 10, true);
+            TestData.AssertClosesConnections(() =>
+            {
+                sections.GetSections(pager);
+                sections.GetSectionsById(-1);
+                sections.GetSectionsByBookId(-1, pager);
+                sections.GetSectionsByvolumeId(-1);
+                sections.GetSectionsByvolumeId(-1, pager);
+                sections.GetSectionsByStateAudit(0, pager);
+                sections.GetSectionsToday("2012-12-01 00:00:00", "2012-12-01 23:59:59");
+                sections.GetSectionsTodayTop("2012-12-01 00:00:00", "2012-12-01 23:59:59", 1);
+                comments.GetComments(pager);
+                comments.GetCommentsByBookId(-1, pager);
+                int categoryId = redCategories.AddRedCategory(new Model.RedCategory(0, "推荐", 1));
+                redCategories.GetAllRecdCategory(pager);
+                redCategories.GetRecdCategoryById(categoryId);
+                redCategories.RemoveRecCategory(categoryId);
+                recdBooks.GetRecdBook(pager);
+                recdBooks.GetRecdBookById(-1, pager);
+                recdBooks.GetRecdBookByBookId(-1);
+                recdBooks.GetRecdBookByRecdBookId(-1);
+                recdBooks.GetRecdBookByRecdCategory(1, "没有这个类别");
+            });
+        }
+
+        /// <summary>
         /// 出错路径：不存在的编号、超出末页的分页
         /// </summary>
         [Fact]
@@ -164,7 +195,7 @@ namespace Backend.Tests
             Assert.Equal(0, sections.RemoveSections(-1));
             Assert.Equal(0, comments.CommentsTop(-1));
             Assert.Equal(0, comments.GetCommentsCountByBookId(-1));
-            Assert.Throws<InvalidOperationException>(() => redCategories.GetRecdCategoryById(-1));
+            Assert.Null(redCategories.GetRecdCategoryById(-1));
             Assert.Null(recdBooks.GetRecdBookByBookId(-1));
             Assert.Empty(recdBooks.GetRecdBookByRecdCategory(10, "没有这个类别"));
             Assert.Empty(comments.GetComments(new PagerParameter(1000000, 1000010, true)));

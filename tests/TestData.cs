@@ -1,6 +1,8 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -54,6 +56,29 @@ namespace Backend.Tests
             {
                 Assert.Equal(property.GetValue(expected), property.GetValue(actual));
             }
+        }
+
+        /// <summary>
+        /// 运行一组调用，断言它们打开的数据库连接都已关闭(服务器稍后才去掉断开的连接，最多等两秒)
+        /// </summary>
+        public static void AssertClosesConnections(Action calls)
+        {
+            int before = OpenConnections();
+            calls();
+            for (int i = 0; i < 20 && OpenConnections() > before; i++)
+            {
+                Thread.Sleep(100);
+            }
+            Assert.True(OpenConnections() <= before);
+        }
+
+        /// <summary>
+        /// 服务器上连着本数据库的连接数(含这次查询自己的连接)
+        /// </summary>
+        static int OpenConnections()
+        {
+            return Convert.ToInt32(DBUtility.SqlHelper.ExecuteScalar(DBUtility.SqlHelper.connectionString, CommandType.Text,
+                "SELECT COUNT(*) FROM information_schema.PROCESSLIST WHERE DB = DATABASE()"));
         }
     }
 }

@@ -171,10 +171,8 @@ namespace BLL
             volumeId.Value=VolumeId;
             using (global::System.Data.SqlClient.SqlDataReader sdr = DBUtility.SqlHelper.ExecuteReader(DBUtility.SqlHelper.connectionString, global::System.Data.CommandType.StoredProcedure, "Dradefen_SelectBookNameByVolumeId", volumeId))
             {
-                // The first column of the first row is read, so the procedure must return the name
-                // as a non-null string in column 0.
-                sdr.Read();
-                return sdr.GetString(0);
+                // The name is column 0 of the first row; null when no volume has this id.
+                return sdr.Read() ? sdr.GetString(0) : null;
             }
         }
 

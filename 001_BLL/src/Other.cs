@@ -10,7 +10,9 @@ namespace BLL
             global::System.Data.DataSet ds=new global::System.Data.DataSet();
             global::System.Data.SqlClient.SqlParameter parentID = new global::System.Data.SqlClient.SqlParameter("@ParentId",global::System.Data.SqlDbType.Int);
             parentID.Value = parentId;
-            new global::System.Data.SqlClient.SqlDataAdapter(DBUtility.SqlHelper.sqlCommand(global::System.Data.CommandType.StoredProcedure, "Dradefen_SelectAdminTree", new global::System.Data.SqlClient.SqlParameter[] { parentID })).Fill(ds);
+            global::System.Data.SqlClient.SqlCommand command = DBUtility.SqlHelper.sqlCommand(global::System.Data.CommandType.StoredProcedure, "Dradefen_SelectAdminTree", new global::System.Data.SqlClient.SqlParameter[] { parentID });
+            using global::System.Data.SqlClient.SqlConnection connection = command.Connection;
+            new global::System.Data.SqlClient.SqlDataAdapter(command).Fill(ds);
             return ds;
         }
     }

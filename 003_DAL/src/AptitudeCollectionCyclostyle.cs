@@ -31,7 +31,7 @@ namespace DAL
 
             // Reads by column position, so the procedure's column order must match the
             // constructor's argument order.
-            SqlDataReader sr = SqlHelper.ExecuteReader(SqlHelper.connectionString,
+            using SqlDataReader sr = SqlHelper.ExecuteReader(SqlHelper.connectionString,
                                                         CommandType.StoredProcedure,
                                                         "Dradefen_SelectAptitudecolleCtionCyclostyle",
                                                         parm);
@@ -87,7 +87,7 @@ namespace DAL
             parm[2].Value = pager.Docount;
 
             // This result set has one extra leading column before the template fields.
-            SqlDataReader sr = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectAptitudecolleCtionCyclostyleList", parm);
+            using SqlDataReader sr = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectAptitudecolleCtionCyclostyleList", parm);
 
             while (sr.Read())
             {

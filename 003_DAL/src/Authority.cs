@@ -24,7 +24,7 @@ namespace DAL
             sp[0].Value = pager.StartIndex;
             sp[1].Value = pager.EndIndex;
             sp[2].Value = pager.Docount;
-            SqlDataReader reader = DBUtility.SqlHelper.ExecuteReader(DBUtility.SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectAuthority", sp);
+            using SqlDataReader reader = DBUtility.SqlHelper.ExecuteReader(DBUtility.SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectAuthority", sp);
             while (reader.Read())
             {
                 // Ordinal 0 is skipped and the model is built from columns 1 to 3. GetInt32 and
@@ -49,7 +49,7 @@ namespace DAL
             sp[1].Value = pager.StartIndex;
             sp[2].Value = pager.EndIndex;
             sp[3].Value = pager.Docount;
-            SqlDataReader reader = DBUtility.SqlHelper.ExecuteReader(DBUtility.SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectAuthorityById", sp);
+            using SqlDataReader reader = DBUtility.SqlHelper.ExecuteReader(DBUtility.SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectAuthorityById", sp);
             while (reader.Read())
             {
                 // As in SelectAuthority, this reads columns 1 to 3, so both procedures must return

@@ -184,8 +184,7 @@ namespace DAL
         {
             IList<Model.Book> books = new List<Model.Book>();
 
-            // The reader is not closed here and its connection stays open until it is collected.
-            SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, procedure, parameters);
+            using SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, procedure, parameters);
 
             while (reader.Read())
             {

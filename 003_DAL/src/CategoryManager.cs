@@ -23,8 +23,7 @@ namespace DAL
             Model.CategoryManager categoryManager = null;
             IList<Model.CategoryManager> categoryManagers = new List<Model.CategoryManager>();
 
-            // The reader is not closed here and its connection stays open until it is collected.
-            SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectAllCategory");
+            using SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectAllCategory");
 
             while (reader.Read())
             {
@@ -62,7 +61,7 @@ namespace DAL
             parameters[3].Value = pager.Docount;
 
 
-            SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectCategoryBySuperiorId", parameters);
+            using SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectCategoryBySuperiorId", parameters);
 
             while (reader.Read())
             {
@@ -94,7 +93,7 @@ namespace DAL
 
             // Returns a list although one id is given, so callers must cope with zero or several
             // rows.
-            SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectCategoryById", param);
+            using SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectCategoryById", param);
 
             while (reader.Read())
             {
@@ -131,6 +130,7 @@ namespace DAL
             // The command is built directly here so the output parameter can be read after it
             // runs, which the helper's row-count call would not allow.
             SqlCommand cmd = SqlHelper.sqlCommand(CommandType.StoredProcedure, "Dradefen_InsertCategory", parameters);
+            using SqlConnection connection = cmd.Connection;
 
             cmd.ExecuteNonQuery();
 
@@ -190,7 +190,7 @@ namespace DAL
 
             param.Value = categoryId;
 
-            SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectCategoryManager", param);
+            using SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectCategoryManager", param);
 
             // If several rows match, the last one wins; if none match, null is returned.
             while (reader.Read())

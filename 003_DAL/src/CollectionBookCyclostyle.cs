@@ -20,7 +20,7 @@ namespace DAL
             SqlParameter parameter
                 = new SqlParameter("@CollectionCyclostyleID", SqlDbType.Int);
             parameter.Value = collectionCyclostyleID;
-            SqlDataReader dr = SqlHelper.ExecuteReader(SqlHelper.connectionString,
+            using SqlDataReader dr = SqlHelper.ExecuteReader(SqlHelper.connectionString,
                 CommandType.StoredProcedure, "Dradefen_SelectCollectionBookCyclostyle", new SqlParameter[] { parameter });
             // If more than one row comes back, the last one wins; with no rows the method returns
             // null.
@@ -48,7 +48,7 @@ namespace DAL
             parameters[0].Value = pager.StartIndex;
             parameters[1].Value = pager.EndIndex;
             parameters[2].Value = pager.Docount;
-            SqlDataReader dr = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectCollectionBookCyclostyleList", parameters);
+            using SqlDataReader dr = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectCollectionBookCyclostyleList", parameters);
             while (dr.Read())
             {
                 // Column 0 of the paged result set is skipped, so the six fields sit at ordinals 1

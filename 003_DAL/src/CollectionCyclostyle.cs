@@ -28,7 +28,7 @@ namespace DAL
 
             // The reader comes from SqlHelper, and rows are read with the positional Get methods
             // below.
-            SqlDataReader sr = SqlHelper.ExecuteReader(SqlHelper.connectionString,
+            using SqlDataReader sr = SqlHelper.ExecuteReader(SqlHelper.connectionString,
                                                         CommandType.StoredProcedure,
                                                         "Dradefen_SelectCollectionCyclostyle",
                                                         parm);
@@ -76,7 +76,7 @@ namespace DAL
             parm[1].Value = pager.EndIndex;
             parm[2].Value = pager.Docount;
 
-            SqlDataReader sr = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectCollectionCyclostyleList", parm);
+            using SqlDataReader sr = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectCollectionCyclostyleList", parm);
 
             while (sr.Read())
             {

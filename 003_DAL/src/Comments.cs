@@ -36,8 +36,7 @@ namespace DAL
             parameters[1].Value = pager.EndIndex;
             parameters[2].Value = pager.Docount;
 
-            // The reader is not closed here and its connection stays open until it is collected.
-            SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectAllComments", parameters);
+            using SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectAllComments", parameters);
 
             while (reader.Read())
             {
@@ -93,7 +92,7 @@ namespace DAL
             parameters[2].Value = pager.EndIndex;
             parameters[3].Value = pager.Docount;
 
-            SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectCommentsByBookId", parameters);
+            using SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectCommentsByBookId", parameters);
 
             while (reader.Read())
             {

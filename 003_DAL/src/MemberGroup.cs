@@ -37,7 +37,7 @@ namespace DAL
             parm[1].Value = pager.EndIndex;
             parm[2].Value = pager.Docount;
 
-            SqlDataReader sr = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectMemberGroup", parm);
+            using SqlDataReader sr = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectMemberGroup", parm);
 
             while (sr.Read())
             {
@@ -68,7 +68,7 @@ namespace DAL
             IList<Model.MemberGroup> memberGroups = new List<Model.MemberGroup>();
 
             // This result set has no extra leading column, so fields are read from ordinal 0.
-            SqlDataReader sr = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectAllMemberGroup");
+            using SqlDataReader sr = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectAllMemberGroup");
 
             while (sr.Read())
             {
@@ -99,7 +99,7 @@ namespace DAL
             SqlParameter parm = new SqlParameter("@MemberGroupId", SqlDbType.Int);//创建一个参数对象
             parm.Value = memberGroupId;//给参数对象赋值
 
-            SqlDataReader sr = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectNextMemberGroup", parm);
+            using SqlDataReader sr = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectNextMemberGroup", parm);
 
             // If several rows come back, each one overwrites the last, so the final row wins.
             while (sr.Read())
@@ -128,7 +128,7 @@ namespace DAL
             SqlParameter parm = new SqlParameter("@MemberGroupId", SqlDbType.Int);//创建一个参数对象
             parm.Value = memberGroupId;//给参数对象赋值
 
-            SqlDataReader sr = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectMemberGroupById", parm);
+            using SqlDataReader sr = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectMemberGroupById", parm);
 
             // Only the last row read is kept. A matching id is expected to give at most one row.
             while (sr.Read())
@@ -173,6 +173,7 @@ namespace DAL
             // This goes through SqlHelper.sqlCommand rather than ExecuteNonQuery so the command
             // object is kept. Its output parameter can then be read after execution.
             SqlCommand sqlComman = SqlHelper.sqlCommand(CommandType.StoredProcedure, "Dradefen_InsertMemberGroup", parm);
+            using SqlConnection connection = sqlComman.Connection;
             sqlComman.ExecuteNonQuery();
 
             // The returned value is the new group's id, not a count of rows. The cast fails if the

@@ -35,8 +35,7 @@ namespace DAL
             parameters[1].Value = pager.EndIndex;
             parameters[2].Value = pager.Docount;
 
-            // The reader is not closed here and its connection stays open until it is collected.
-            SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectNewsCollection", parameters);
+            using SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectNewsCollection", parameters);
 
             while (reader.Read())
             {
@@ -82,7 +81,7 @@ namespace DAL
             SqlParameter NewsId = new SqlParameter("@NewsId", SqlDbType.Int);
             NewsId.Value = newsCollection;
 
-            SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectNews", NewsId);
+            using SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectNews", NewsId);
 
             // If several rows come back only the last one is kept; with no rows the method returns
             // null.

@@ -35,8 +35,7 @@ namespace DAL
             parameters[1].Value = pager.EndIndex;
             parameters[2].Value = pager.Docount;
 
-            // The reader is not closed here and its connection stays open until it is collected.
-            SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectAllRecdBook", parameters);
+            using SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectAllRecdBook", parameters);
 
             while (reader.Read())
             {
@@ -73,7 +72,7 @@ namespace DAL
 
 
             // The category filter comes first in the array, ahead of the paging values.
-            SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectRecdBookById", parameters);
+            using SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectRecdBookById", parameters);
 
             while (reader.Read())
             {
@@ -100,7 +99,7 @@ namespace DAL
             param.Value = BookId;
 
             // Single-row procedures here return no extra leading column, so mapping starts at 0.
-            SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectRecdBookByBookId", param);
+            using SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectRecdBookByBookId", param);
 
             // Only the last matching row survives; no rows gives null.
             while (reader.Read())
@@ -190,7 +189,7 @@ namespace DAL
 
             param.Value = RecdBookId;
 
-            SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectRecdBookByRecdBookId", param);
+            using SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectRecdBookByRecdBookId", param);
 
             while (reader.Read())
             {
@@ -219,7 +218,7 @@ namespace DAL
 
             // A null recdCategory would leave the parameter value unset, so the call would fail
             // rather than send SQL NULL.
-            SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectRecdBook", parameters);
+            using SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectRecdBook", parameters);
 
             while (reader.Read())
             {

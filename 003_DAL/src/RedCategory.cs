@@ -29,8 +29,7 @@ namespace DAL
             parameters[0].Value = pager.StartIndex;
             parameters[1].Value = pager.EndIndex;
             parameters[2].Value = pager.Docount;
-            // The reader is read to the end but is not closed here.
-            SqlDataReader dr = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectAllRecdCategory", parameters);
+            using SqlDataReader dr = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectAllRecdCategory", parameters);
 
             while (dr.Read())
             {
@@ -50,12 +49,11 @@ namespace DAL
         {           
             SqlParameter parameter = new SqlParameter("@RecdCategoryId", SqlDbType.Int);
             parameter.Value = recdCategoryId;
-            SqlDataReader dr = SqlHelper.ExecuteReader
+            using SqlDataReader dr = SqlHelper.ExecuteReader
                 (SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectRedCategoryById", 
                 new SqlParameter[] { parameter });
-            // The result of Read is not checked, so when no row matches the id, the GetInt32 call
-            // below throws instead of returning null.
-            dr.Read();
+            // Returns null when no row matches the id.
+            if (!dr.Read()) return null;
             Model.RedCategory recCategory = new Model.RedCategory(dr.GetInt32(0),
                 dr.GetString(1),                dr.GetInt32(2));
             return recCategory;
@@ -79,6 +77,7 @@ namespace DAL
             // This command is built without a connection string argument, and the value of
             // @ReturnId can only be read after ExecuteNonQuery has finished.
             SqlCommand sc = SqlHelper.sqlCommand(CommandType.StoredProcedure, "Dradefen_InsertRedCategory", parameters);
+            using SqlConnection connection = sc.Connection;
             sc.ExecuteNonQuery();
             // Convert.ToInt32 turns a null reference into 0, but a DBNull value throws, so a
             // procedure that never sets @ReturnId makes this call fail.

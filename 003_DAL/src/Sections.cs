@@ -28,7 +28,7 @@ namespace DAL
             parameters[0].Value = pager.StartIndex;
             parameters[1].Value = pager.EndIndex;
             parameters[2].Value = pager.Docount;
-            SqlDataReader dr = SqlHelper.ExecuteReader(SqlHelper.connectionString,
+            using SqlDataReader dr = SqlHelper.ExecuteReader(SqlHelper.connectionString,
                 CommandType.StoredProcedure, "Dradefen_SelectAllSections", parameters);
             while (dr.Read())
             {
@@ -51,7 +51,7 @@ namespace DAL
             SqlParameter paramter
                  = new SqlParameter("@SectionId", SqlDbType.Int);
             paramter.Value = sectionsId;
-            SqlDataReader dr = SqlHelper.ExecuteReader
+            using SqlDataReader dr = SqlHelper.ExecuteReader
                 (SqlHelper.connectionString, CommandType.StoredProcedure,
                 "Dradefen_SelectSectionsById", new SqlParameter[] { paramter });
             // When the query returns several rows, only the last one is kept.
@@ -87,7 +87,7 @@ namespace DAL
             parameters[1].Value = pager.EndIndex;
             parameters[2].Value = pager.Docount;
             parameters[3].Value = bookId;
-            SqlDataReader dr = SqlHelper.ExecuteReader(SqlHelper.connectionString,
+            using SqlDataReader dr = SqlHelper.ExecuteReader(SqlHelper.connectionString,
                 CommandType.StoredProcedure, "Dradefen_SelectSectionsByBookId", parameters);
             while (dr.Read())
             {
@@ -110,7 +110,7 @@ namespace DAL
             paramter.Value = volumeId;
             // Returns every chapter of the volume in one result set without paging, so a large
             // volume gives a large list.
-            SqlDataReader dr = SqlHelper.ExecuteReader(SqlHelper.connectionString, 
+            using SqlDataReader dr = SqlHelper.ExecuteReader(SqlHelper.connectionString, 
                 CommandType.StoredProcedure, "Dradefen_SelectSectionsByVolumeIdNotPager",
                 new SqlParameter[] { paramter });
             while (dr.Read())
@@ -146,7 +146,7 @@ namespace DAL
             parameters[3].Value = volumeId;
             // Same volume filter as the unpaged overload, but it uses a different procedure whose
             // result set is shifted one column to the right.
-            SqlDataReader dr = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, 
+            using SqlDataReader dr = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, 
                 "Dradefen_SelectSectionsByvolumeId", parameters);
             while (dr.Read())
             {
@@ -244,7 +244,7 @@ namespace DAL
             parameters[1].Value = pager.EndIndex;
             parameters[2].Value = pager.Docount;
             parameters[3].Value = StateAudit;
-            SqlDataReader dr = SqlHelper.ExecuteReader(SqlHelper.connectionString, 
+            using SqlDataReader dr = SqlHelper.ExecuteReader(SqlHelper.connectionString, 
                 CommandType.StoredProcedure, "Dradefen_SelectSectionsByStateAudit", parameters);
             while (dr.Read())
             {
@@ -270,8 +270,7 @@ namespace DAL
                                       };
             parameters[0].Value = startTime;
             parameters[1].Value = endTime;
-            // The reader is not closed here, the same as in the other query methods.
-            SqlDataReader dr = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectSectionToday", parameters);
+            using SqlDataReader dr = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectSectionToday", parameters);
             while (dr.Read())
             {
                 sections = new Model.Sections(dr.GetInt32(0), dr.GetInt32(1), dr.GetString(2),
@@ -299,7 +298,7 @@ namespace DAL
             parameters[1].Value = endTime;
             // @Count caps how many rows the procedure returns within the time range.
             parameters[2].Value = count;
-            SqlDataReader dr = SqlHelper.ExecuteReader
+            using SqlDataReader dr = SqlHelper.ExecuteReader
                 (SqlHelper.connectionString, CommandType.StoredProcedure, 
                 "Dradefen_SelectSectionTodayTop", parameters);
             while (dr.Read())

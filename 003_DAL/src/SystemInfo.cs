@@ -23,7 +23,7 @@ namespace DAL
 			Model.SystemInfo systemInfo=null;
 			// Columns are read by position, not by name. The procedure's result set must keep this
 			// exact column order and these exact types.
-			SqlDataReader dataReader=SqlHelper.ExecuteReader(SqlHelper.connectionString,CommandType.StoredProcedure,"Dradefen_SelectSystemInfo");
+			using SqlDataReader dataReader=SqlHelper.ExecuteReader(SqlHelper.connectionString,CommandType.StoredProcedure,"Dradefen_SelectSystemInfo");
 			// Only the first row is read. Any further rows the procedure returns are ignored, so
 			// the settings are treated as one record.
 			if (dataReader.Read())

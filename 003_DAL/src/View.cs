@@ -15,7 +15,7 @@ namespace DAL
             // Stays null when the procedure returns no rows. Callers must check for null before
             // using the result.
             Model.View view = null;
-            SqlDataReader reader = DBUtility.SqlHelper.ExecuteReader(DBUtility.SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectView");
+            using SqlDataReader reader = DBUtility.SqlHelper.ExecuteReader(DBUtility.SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectView");
             // Only the first row is read. Any further rows are ignored.
             if (reader.Read())
             {

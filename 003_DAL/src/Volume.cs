@@ -24,7 +24,7 @@ namespace DAL
             sp[1].Value = pager.EndIndex;
             sp[2].Value = pager.Docount;
             sp[3].Value = bookId;
-            SqlDataReader reader = DBUtility.SqlHelper.ExecuteReader(DBUtility.SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectVolumeByBookId", sp);
+            using SqlDataReader reader = DBUtility.SqlHelper.ExecuteReader(DBUtility.SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectVolumeByBookId", sp);
             while (reader.Read())
             {
                 // The paged procedure's rows are read from ordinal 1, which skips column 0. The
@@ -46,7 +46,7 @@ namespace DAL
             IList<Model.Volume> volumes = new List<Model.Volume>();
             SqlParameter param = new SqlParameter("@BookId",SqlDbType.Int);
             param.Value = bookId;
-            SqlDataReader reader = DBUtility.SqlHelper.ExecuteReader(DBUtility.SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectVolumeByBookIdNotPager", param);
+            using SqlDataReader reader = DBUtility.SqlHelper.ExecuteReader(DBUtility.SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectVolumeByBookIdNotPager", param);
             while (reader.Read())
             {
                 // This maps columns 0 to 3 in the order the Volume constructor takes them. A NULL
@@ -107,7 +107,7 @@ namespace DAL
             Model.Volume volume = null;
             SqlParameter param = new SqlParameter("@VolumeId", SqlDbType.Int);
             param.Value = VolumeId;
-            SqlDataReader reader = DBUtility.SqlHelper.ExecuteReader(DBUtility.SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectVolumeByVolumeId", param);
+            using SqlDataReader reader = DBUtility.SqlHelper.ExecuteReader(DBUtility.SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectVolumeByVolumeId", param);
             // If the procedure returns more than one row, each row overwrites the last, so only
             // the final one is returned.
             while (reader.Read())

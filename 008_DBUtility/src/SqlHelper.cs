@@ -70,7 +70,7 @@ namespace DBUtility
         }
 
         /// <summary>
-        /// 在打开的连接上创建命令，执行后调用者可读取其输出参数
+        /// 在打开的连接上创建命令，执行后调用者可读取其输出参数，用完后由调用者关闭命令的连接
         /// </summary>
         /// <param name="cmdType">命令类型</param>
         /// <param name="cmdText">存储过程名或 SQL 语句</param>

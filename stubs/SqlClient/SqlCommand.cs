@@ -17,8 +17,14 @@ namespace System.Data.SqlClient
         public SqlCommand(string cmdText, SqlConnection connection)
         {
             Inner = new MySqlCommand(cmdText, connection.Inner);
+            Connection = connection;
             Parameters = new SqlParameterCollection(Inner.Parameters);
         }
+
+        /// <summary>
+        /// 命令所用的连接
+        /// </summary>
+        public SqlConnection Connection { get; }
 
         /// <summary>
         /// 命令类型（文本或存储过程）
