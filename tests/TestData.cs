@@ -65,11 +65,13 @@ namespace Backend.Tests
         {
             int before = OpenConnections();
             calls();
-            for (int i = 0; i < 20 && OpenConnections() > before; i++)
+            int open = OpenConnections();
+            for (int i = 0; i < 20 && open > before; i++)
             {
                 Thread.Sleep(100);
+                open = OpenConnections();
             }
-            Assert.True(OpenConnections() <= before);
+            Assert.True(open <= before);
         }
 
         /// <summary>
