@@ -9,7 +9,7 @@ namespace BLL
     /// </summary>
     public class CategoryManager : IBLL.ICategoryManager
     {
-        IDAL.ICategoryManager aut = DALFactory.DataAccess.CreateCategroyManager();
+        IDAL.ICategoryManager dal = DALFactory.DataAccess.CreateCategoryManager();
 
         /// <summary>
         /// 搜索所有类别
@@ -17,7 +17,7 @@ namespace BLL
         /// <returns></returns>
         public IList<Model.CategoryManager> GetAllCategory()
         {
-            return aut.SelectAllCategory();
+            return dal.SelectAllCategory();
         }
 
         /// <summary>
@@ -28,7 +28,7 @@ namespace BLL
         /// <returns></returns>
         public IList<Model.CategoryManager> GetCategoryBySuperiorId(int superiorId, Model.PagerParameter pager)
         {
-            return aut.SelectCategoryBySuperiorId(superiorId, pager);
+            return dal.SelectCategoryBySuperiorId(superiorId, pager);
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace BLL
         /// </summary>
         public IList<Model.CategoryManager> GetCategoryList(int categoryId)
         {
-            return aut.SelectCategoryList(categoryId);
+            return dal.SelectCategoryList(categoryId);
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace BLL
         /// <returns></returns>
         public int AddCategory(Model.CategoryManager categoryManager)
         {
-            return aut.InsertCategory(categoryManager);
+            return dal.InsertCategory(categoryManager);
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace BLL
         /// <returns></returns>
         public int ModifyCategory(Model.CategoryManager categoryManager)
         {
-            return aut.UpdateCategory(categoryManager);
+            return dal.UpdateCategory(categoryManager);
         }
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace BLL
         /// <returns></returns>
         public int RemoveCategory(int categoryId)
         {
-            return aut.DeleteCategory(categoryId);
+            return dal.DeleteCategory(categoryId);
         }
 
         /// <summary>
@@ -78,16 +78,16 @@ namespace BLL
         {
             // This file is in namespace BLL, which also declares a class named System. The
             // global:: prefix is needed so the framework System namespace still resolves here.
-            global::System.Data.SqlClient.SqlParameter superiorIdPram = new global::System.Data.SqlClient.SqlParameter("@SuperiorId", global::System.Data.SqlDbType.Int);
-            superiorIdPram.Value = superiorId;
+            global::System.Data.SqlClient.SqlParameter superiorIdParam = new global::System.Data.SqlClient.SqlParameter("@SuperiorId", global::System.Data.SqlDbType.Int);
+            superiorIdParam.Value = superiorId;
             // Convert.ToInt32 turns a null scalar into 0, so an empty result reads as zero
             // children. The parameter name must match the one the stored procedure declares.
-            return Convert.ToInt32(DBUtility.SqlHelper.ExecuteScalar(DBUtility.SqlHelper.connectionString, global::System.Data.CommandType.StoredProcedure, "Dradefen_SelectCategoryCountBySuperiorId", superiorIdPram));
+            return Convert.ToInt32(DBUtility.SqlHelper.ExecuteScalar(DBUtility.SqlHelper.connectionString, global::System.Data.CommandType.StoredProcedure, "Dradefen_SelectCategoryCountBySuperiorId", superiorIdParam));
         }
 
         public Model.CategoryManager GetCategory(int categoryId)
         {
-            return aut.SelectCategory(categoryId);
+            return dal.SelectCategory(categoryId);
         }
 
     }

@@ -7,7 +7,7 @@ namespace BLL
     /// </summary>
     public class NewsCollection : IBLL.INewsCollection
     {
-        IDAL.INewsCollection newCollection = DALFactory.DataAccess.CreateNewsCollection();
+        IDAL.INewsCollection dal = DALFactory.DataAccess.CreateNewsCollection();
 
         /// <summary>
         /// 查询出新闻采集表的信息(有分页机制)
@@ -16,7 +16,7 @@ namespace BLL
         /// <returns></returns>
         public IList<Model.NewsCollection> GetNewsCollection(Model.PagerParameter pager)
         {
-            return newCollection.SelectNewsCollection(pager);
+            return dal.SelectNewsCollection(pager);
         }
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace BLL
         /// <returns></returns>
         public int AddNewsCollection(Model.NewsCollection newsCollection)
         {
-            return newCollection.InsertNewsCollection(newsCollection);
+            return dal.InsertNewsCollection(newsCollection);
         }
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace BLL
         /// </summary>
         public Model.NewsCollection GetNews(int newsCollection)
         {
-            return newCollection.SelectNews(newsCollection);
+            return dal.SelectNews(newsCollection);
         }
     }
 }

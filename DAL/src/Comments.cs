@@ -23,7 +23,7 @@ namespace DAL
         public IList<Model.Comments> SelectComments(PagerParameter pager)
         {
             // The result starts empty and stays empty when the page has no rows.
-            IList<Model.Comments> commentss = new List<Model.Comments>();
+            IList<Model.Comments> listComments = new List<Model.Comments>();
             Model.Comments comments = null;
 
             SqlParameter[] parameters ={ 
@@ -44,11 +44,11 @@ namespace DAL
                 // read column throws.
                 comments = new Model.Comments(reader.GetInt32(1), reader.GetInt32(2), reader.GetString(3), reader.GetString(4), reader.GetString(5), reader.GetBoolean(6), reader.GetDateTime(7), reader.GetBoolean(8), reader.GetBoolean(9));
 
-                commentss.Add(comments);
+                listComments.Add(comments);
 
             }
 
-            return commentss;
+            return listComments;
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace DAL
         public IList<Model.Comments> SelectCommentsByBookId(int bookId, PagerParameter pager)
         {
 
-            IList<Model.Comments> commentss = new List<Model.Comments>();
+            IList<Model.Comments> listComments = new List<Model.Comments>();
             Model.Comments comments = null;
 
             SqlParameter[] parameters ={ 
@@ -101,10 +101,10 @@ namespace DAL
                 comments = new Model.Comments(reader.GetInt32(1), reader.GetInt32(2), reader.GetString(3), reader.GetString(4), reader.GetString(5), reader.GetBoolean(6), reader.GetDateTime(7), reader.GetBoolean(8), reader.GetBoolean(9));
 
 
-                commentss.Add(comments);
+                listComments.Add(comments);
             }
 
-            return commentss;
+            return listComments;
         }
 
 

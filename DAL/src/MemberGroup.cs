@@ -172,13 +172,13 @@ namespace DAL
 
             // This goes through SqlHelper.sqlCommand rather than ExecuteNonQuery so the command
             // object is kept. Its output parameter can then be read after execution.
-            SqlCommand sqlComman = SqlHelper.sqlCommand(CommandType.StoredProcedure, "Dradefen_InsertMemberGroup", parm);
-            using SqlConnection connection = sqlComman.Connection;
-            sqlComman.ExecuteNonQuery();
+            SqlCommand cmd = SqlHelper.sqlCommand(CommandType.StoredProcedure, "Dradefen_InsertMemberGroup", parm);
+            using SqlConnection connection = cmd.Connection;
+            cmd.ExecuteNonQuery();
 
             // The returned value is the new group's id, not a count of rows. The cast fails if the
             // procedure leaves ReturnId null.
-            return (int)sqlComman.Parameters["@ReturnId"].Value;
+            return (int)cmd.Parameters["@ReturnId"].Value;
         }
 
         /// <summary>

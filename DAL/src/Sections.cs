@@ -48,12 +48,12 @@ namespace DAL
         {
             // This stays null when no row matches, so callers must check it before use.
             Model.Sections sections = null;
-            SqlParameter paramter
+            SqlParameter parameter
                  = new SqlParameter("@SectionId", SqlDbType.Int);
-            paramter.Value = sectionsId;
+            parameter.Value = sectionsId;
             using SqlDataReader dr = SqlHelper.ExecuteReader
                 (SqlHelper.connectionString, CommandType.StoredProcedure,
-                "Dradefen_SelectSectionsById", new SqlParameter[] { paramter });
+                "Dradefen_SelectSectionsById", new SqlParameter[] { parameter });
             // When the query returns several rows, only the last one is kept.
             while (dr.Read())
             {
@@ -105,14 +105,14 @@ namespace DAL
         {
             Model.Sections sections = null;
             IList<Model.Sections> listSections = new List<Model.Sections>();
-            SqlParameter paramter
+            SqlParameter parameter
                  = new SqlParameter("@VolumeId", SqlDbType.Int);
-            paramter.Value = volumeId;
+            parameter.Value = volumeId;
             // Returns every chapter of the volume in one result set without paging, so a large
             // volume gives a large list.
             using SqlDataReader dr = SqlHelper.ExecuteReader(SqlHelper.connectionString, 
                 CommandType.StoredProcedure, "Dradefen_SelectSectionsByVolumeIdNotPager",
-                new SqlParameter[] { paramter });
+                new SqlParameter[] { parameter });
             while (dr.Read())
             {
                 // The unpaged procedure has no leading extra column, so the ordinals start at 0.

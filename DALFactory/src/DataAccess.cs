@@ -148,11 +148,9 @@ namespace DALFactory
 		/// 创建管理员表
 		/// </summary>
 		/// <returns>返回管理员表对象</returns>
-		public static IDAL.ICategoryManager CreateCategroyManager()
+		public static IDAL.ICategoryManager CreateCategoryManager()
 		{
 			string ClassNamespace = path+".CategoryManager";
-			// The method name is spelled differently from the class it creates; callers must use
-			// the name as it stands.
 			return (IDAL.ICategoryManager)Assembly.Load(path).CreateInstance(ClassNamespace);
 		}
 
