@@ -37,12 +37,9 @@ namespace BLL
            return acdal.UpdatePagerAptitudecolleCtionCyclostyle(aptitudecolleCtionCyclostyle);
        }
 
-       /// <summary>
-       /// The parameter holds a record id, not a model object.
-       /// </summary>
-       public int RemovePagerAptitudecolleCtionCyclostyle(int aptitudecolleCtionCyclostyle)
+       public int RemovePagerAptitudecolleCtionCyclostyle(int cyclostyleID)
        {
-           return acdal.DeletePagerAptitudecolleCtionCyclostyle(aptitudecolleCtionCyclostyle);
+           return acdal.DeletePagerAptitudecolleCtionCyclostyle(cyclostyleID);
        }
     }
 }

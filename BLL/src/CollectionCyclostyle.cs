@@ -52,11 +52,11 @@ namespace BLL
         /// <summary>
         /// 根据模版编号删除采集模版
         /// </summary>
-        /// <param name="collectionCyclostyle">模版编号</param>
+        /// <param name="cyclostyleID">模版编号</param>
         /// <returns></returns>
-        public int RemoveCollectionCyclostyle(int collectionCyclostyle)
+        public int RemoveCollectionCyclostyle(int cyclostyleID)
         {
-            return dal.DeleteCollectionCyclostyle(collectionCyclostyle);
+            return dal.DeleteCollectionCyclostyle(cyclostyleID);
         }
     }
 }

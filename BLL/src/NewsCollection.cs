@@ -30,12 +30,11 @@ namespace BLL
         }
 
         /// <summary>
-        /// The parameter is a news record id even though it is named like a collection; returns
-        /// that single record.
+        /// 根据编号查询新闻采集
         /// </summary>
-        public Model.NewsCollection GetNews(int newsCollection)
+        public Model.NewsCollection GetNews(int newsId)
         {
-            return dal.SelectNews(newsCollection);
+            return dal.SelectNews(newsId);
         }
     }
 }

@@ -224,13 +224,12 @@ namespace DAL
         /// <summary>
         /// 执行删除行列模版采集信息
         /// </summary>
-        /// <param name="aptitudecolleCtionCyclostyle">模版编号参数</param>
+        /// <param name="cyclostyleID">模版编号参数</param>
         /// <returns>执行是否成功，成功返回1，失败返回其它值</returns>
-        public int DeletePagerAptitudecolleCtionCyclostyle(int  aptitudecolleCtionCyclostyle)
+        public int DeletePagerAptitudecolleCtionCyclostyle(int cyclostyleID)
         {
-            // The int argument is the template id, despite its name.
             SqlParameter parm = new SqlParameter("@CyclostyleID", SqlDbType.Int);
-            parm.Value = aptitudecolleCtionCyclostyle;
+            parm.Value = cyclostyleID;
             return SqlHelper.ExecuteNonQuery(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_DeletePagerAptitudecolleCtionCyclostyle", parm);
         }
     }

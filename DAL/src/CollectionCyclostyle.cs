@@ -183,13 +183,12 @@ namespace DAL
         /// <summary>
         /// 删除UEditor模版采集信息
         /// </summary>
-        /// <param name="collectionCyclostyle">模版编号</param>
+        /// <param name="cyclostyleID">模版编号</param>
         /// <returns>执行是否成功。成功返回1，失败返回其它值</returns>
-        public int DeleteCollectionCyclostyle(int  collectionCyclostyle)
+        public int DeleteCollectionCyclostyle(int cyclostyleID)
         {
-            // The int argument is the template id, despite its name.
             SqlParameter parm = new SqlParameter("@CyclostyleID", SqlDbType.Int);
-            parm.Value = collectionCyclostyle;
+            parm.Value = cyclostyleID;
             return SqlHelper.ExecuteNonQuery(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_DeleteCollectionCyclostyle", parm);
         }
     }

@@ -74,14 +74,14 @@ namespace DAL
         /// Unlike the paged list, this maps from column 0, so the single-news procedure returns no
         /// leading extra column.
         /// </summary>
-        public Model.NewsCollection SelectNews(int newsCollection)
+        public Model.NewsCollection SelectNews(int newsId)
         {
             Model.NewsCollection news = null;
 
-            SqlParameter NewsId = new SqlParameter("@NewsId", SqlDbType.Int);
-            NewsId.Value = newsCollection;
+            SqlParameter param = new SqlParameter("@NewsId", SqlDbType.Int);
+            param.Value = newsId;
 
-            using SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectNews", NewsId);
+            using SqlDataReader reader = SqlHelper.ExecuteReader(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectNews", param);
 
             // If several rows come back only the last one is kept; with no rows the method returns
             // null.

@@ -31,6 +31,6 @@ namespace IBLL
         /// <summary>
         /// 根据模版编号删除列表分页模版采集
         /// </summary>
-        int RemovePagerAptitudecolleCtionCyclostyle(int aptitudecolleCtionCyclostyle);
+        int RemovePagerAptitudecolleCtionCyclostyle(int cyclostyleID);
     }
 }

@@ -39,8 +39,8 @@ namespace IBLL
         /// <summary>
         /// 根据模版编号删除采集模版
         /// </summary>
-        /// <param name="collectionCyclostyle">模版编号</param>
+        /// <param name="cyclostyleID">模版编号</param>
         /// <returns></returns>
-        int RemoveCollectionCyclostyle(int collectionCyclostyle);
+        int RemoveCollectionCyclostyle(int cyclostyleID);
     }
 }

@@ -25,6 +25,6 @@ namespace IBLL
         /// <summary>
         /// 根据编号查询新闻采集
         /// </summary>
-        Model.NewsCollection GetNews(int newsCollection);
+        Model.NewsCollection GetNews(int newsId);
     }
 }

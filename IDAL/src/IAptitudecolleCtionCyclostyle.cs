@@ -39,8 +39,8 @@ namespace IDAL
         /// <summary>
         /// 执行删除行列模版采集信息
         /// </summary>
-        /// <param name="aptitudecolleCtionCyclostyle">模版编号参数</param>
+        /// <param name="cyclostyleID">模版编号参数</param>
         /// <returns>执行是否成功，成功返回1，失败返回其它值</returns>
-        int DeletePagerAptitudecolleCtionCyclostyle(int aptitudecolleCtionCyclostyle);
+        int DeletePagerAptitudecolleCtionCyclostyle(int cyclostyleID);
     }
 }

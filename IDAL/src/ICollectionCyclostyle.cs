@@ -39,8 +39,8 @@ namespace IDAL
         /// <summary>
         /// 删除UEditor模版采集信息
         /// </summary>
-        /// <param name="collectionCyclostyle">模版编号</param>
+        /// <param name="cyclostyleID">模版编号</param>
         /// <returns>执行是否成功。成功返回1，失败返回其它值</returns>
-        int DeleteCollectionCyclostyle(int collectionCyclostyle);
+        int DeleteCollectionCyclostyle(int cyclostyleID);
     }
 }

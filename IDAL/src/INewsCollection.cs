@@ -23,6 +23,6 @@ namespace IDAL
         /// <summary>
         /// 根据编号查询新闻采集
         /// </summary>
-        Model.NewsCollection SelectNews(int newsCollection);
+        Model.NewsCollection SelectNews(int newsId);
     }
 }

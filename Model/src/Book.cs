@@ -50,7 +50,7 @@ namespace Model
         /// strings given in the wrong order still compile and are stored under the wrong field. For
         /// example, passing weekClick where monthClick belongs goes unnoticed.
         /// </summary>
-        public Book(int bookId, string bookName, string author, string userName, string images, string protagonists, int stateAudit, string process, string nature, string authorized, int totalClick, int monthClick, int weekClick, int dayClick, int recommendedNum, int bigCategoryNameID, int smallCategoryNameID, int firstIssue, int collectionNum, string bookIntroduction, DateTime addTime)
+        public Book(int bookId, string bookName, string author, string userName, string images, string protagonists, int stateAudit, string process, string nature, string authorized, int totalClick, int monthClick, int weekClick, int dayClick, int recommendedNum, int bigCategoryID, int smallCategoryID, int firstIssue, int collectionNum, string bookIntroduction, DateTime addTime)
         {
             this.bookId = bookId;
             this.bookName = bookName;
@@ -67,10 +67,8 @@ namespace Model
             this.weekClick = weekClick;
             this.dayClick = dayClick;
             this.recommendedNum = recommendedNum;
-            // The parameters bigCategoryNameID and smallCategoryNameID are stored as the category
-            // ids. They are the same values, not names.
-            this.bigCategoryID = bigCategoryNameID;
-            this.smallCategoryID = smallCategoryNameID;
+            this.bigCategoryID = bigCategoryID;
+            this.smallCategoryID = smallCategoryID;
             this.firstIssue = firstIssue;
             this.collectionNum = collectionNum;
             this.bookIntroduction = bookIntroduction;
