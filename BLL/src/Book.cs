@@ -236,8 +236,7 @@ namespace BLL
             // Docount is sent as a Bit flag alongside the index range. How it is used is decided
             // inside the procedure.
             param[3].Value = pager.Docount;
-            global::System.Data.SqlClient.SqlDataReader sdr = DBUtility.SqlHelper.ExecuteReader(DBUtility.SqlHelper.connectionString, global::System.Data.CommandType.StoredProcedure, "Dradefen_FavouriteBookByUser", param);
-            return sdr;
+            return DBUtility.SqlHelper.ExecuteReader(DBUtility.SqlHelper.connectionString, global::System.Data.CommandType.StoredProcedure, "Dradefen_FavouriteBookByUser", param);
         }
 
         /// <summary>

@@ -38,9 +38,8 @@ namespace BLL
         /// <returns></returns>
         public int GetCommentsCount()
         {
-            // The procedure takes no parameters, so the null array is cast to pick the params
-            // overload. A null scalar converts to 0.
-            return Convert.ToInt32(DBUtility.SqlHelper.ExecuteScalar(DBUtility.SqlHelper.connectionString, global::System.Data.CommandType.StoredProcedure, "Dradefen_GetCommentsCount", (global::System.Data.SqlClient.SqlParameter[])null));
+            // The procedure takes no parameters. A null scalar converts to 0.
+            return Convert.ToInt32(DBUtility.SqlHelper.ExecuteScalar(DBUtility.SqlHelper.connectionString, global::System.Data.CommandType.StoredProcedure, "Dradefen_GetCommentsCount"));
         }
         /// <summary>
         /// 添加评论

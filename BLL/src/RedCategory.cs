@@ -38,9 +38,7 @@ namespace BLL
         /// <returns></returns>
         public int GetRecdCategoryCount()
         {
-            // The procedure takes no arguments. The null array is cast so the call binds to the
-            // overload that takes parameters.
-            return Convert.ToInt32(DBUtility.SqlHelper.ExecuteScalar(DBUtility.SqlHelper.connectionString, global::System.Data.CommandType.StoredProcedure, "Dradefen_GetRecdCategoryCount", (global::System.Data.SqlClient.SqlParameter[])null));
+            return Convert.ToInt32(DBUtility.SqlHelper.ExecuteScalar(DBUtility.SqlHelper.connectionString, global::System.Data.CommandType.StoredProcedure, "Dradefen_GetRecdCategoryCount"));
         }
 
         /// <summary>

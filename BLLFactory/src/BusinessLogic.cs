@@ -28,8 +28,7 @@ namespace BLLFactory
             // with this exact name, and casting null succeeds, so a misnamed class surfaces later
             // as a NullReferenceException in the caller. A class that exists but does not
             // implement the interface fails at the cast with InvalidCastException instead.
-            object objType = Assembly.Load(path).CreateInstance(ClassNamespace);
-            return (IRedCategory)objType;
+            return (IRedCategory)Assembly.Load(path).CreateInstance(ClassNamespace);
         }
 
         /// <summary>
@@ -39,8 +38,7 @@ namespace BLLFactory
         public static IComments CreateComments()
         {
             string ClassNamespace = path + ".Comments";
-            object objType = Assembly.Load(path).CreateInstance(ClassNamespace);
-            return (IComments)objType;
+            return (IComments)Assembly.Load(path).CreateInstance(ClassNamespace);
         }
         /// <summary>
         /// 创建后台会员等级业务处理对象
@@ -49,8 +47,7 @@ namespace BLLFactory
         public static IMemberGroup CreateMemberGroup()
         {
             string ClassNamespace = path + ".MemberGroup";
-            object objType = Assembly.Load(path).CreateInstance(ClassNamespace);
-            return (IMemberGroup)objType;
+            return (IMemberGroup)Assembly.Load(path).CreateInstance(ClassNamespace);
         }
         /// <summary>
         /// 创建前台用户收藏书籍业务处理对象
@@ -59,8 +56,7 @@ namespace BLLFactory
         public static IFavouriteBook CreateFavouriteBook()
         {
             string ClassNamespace = path + ".FavouriteBook";
-            object objType = Assembly.Load(path).CreateInstance(ClassNamespace);
-            return (IFavouriteBook)objType;
+            return (IFavouriteBook)Assembly.Load(path).CreateInstance(ClassNamespace);
         }
         /// <summary>
         /// 创建后台书籍业务处理对象
@@ -69,8 +65,7 @@ namespace BLLFactory
         public static IBook CreateBook()
         {
             string ClassNamespace = path + ".Book";
-            object objType = Assembly.Load(path).CreateInstance(ClassNamespace);
-            return (IBook)objType;
+            return (IBook)Assembly.Load(path).CreateInstance(ClassNamespace);
         }
         /// <summary>
         /// 创建后台推荐书籍业务处理对象
@@ -79,8 +74,7 @@ namespace BLLFactory
         public static IRecdBook CreateRecdBook()
         {
             string ClassNamespace = path + ".RecdBook";
-            object objType = Assembly.Load(path).CreateInstance(ClassNamespace);
-            return (IRecdBook)objType;
+            return (IRecdBook)Assembly.Load(path).CreateInstance(ClassNamespace);
         }
         /// <summary>
         /// 创建后台章节业务处理对象
@@ -89,8 +83,7 @@ namespace BLLFactory
         public static ISections CreateSections()
         {
             string ClassNamespace = path + ".Sections";
-            object objType = Assembly.Load(path).CreateInstance(ClassNamespace);
-            return (ISections)objType;
+            return (ISections)Assembly.Load(path).CreateInstance(ClassNamespace);
         }
         /// <summary>
         /// 创建后台卷业务处理对象
@@ -99,8 +92,7 @@ namespace BLLFactory
         public static IVolume CreateVolume()
         {
             string ClassNamespace = path + ".Volume";
-            object objType = Assembly.Load(path).CreateInstance(ClassNamespace);
-            return (IVolume)objType;
+            return (IVolume)Assembly.Load(path).CreateInstance(ClassNamespace);
         }
         /// <summary>
         /// 创建后台网站配置业务处理对象
@@ -111,8 +103,7 @@ namespace BLLFactory
             string ClassNamespace = path + ".SystemInfo";
             // A missing SystemInfo class returns null rather than failing, so site settings code
             // should not assume a non-null service.
-            object objType = Assembly.Load(path).CreateInstance(ClassNamespace);
-            return (ISystemInfo)objType;
+            return (ISystemInfo)Assembly.Load(path).CreateInstance(ClassNamespace);
         }
         /// <summary>
         /// 创建后台查看用户业务处理类
@@ -121,8 +112,7 @@ namespace BLLFactory
         public static IView CreateView()
         {
             string ClassNamespace = path + ".View";
-            object objType = Assembly.Load(path).CreateInstance(ClassNamespace);
-            return (IView)objType;
+            return (IView)Assembly.Load(path).CreateInstance(ClassNamespace);
         }
         /// <summary>
         /// 创建后台权限管理业务处理对象
@@ -131,8 +121,7 @@ namespace BLLFactory
         public static IAuthority CreateAuthority()
         {
             string ClassNamespace = path + ".Authority";
-            object objType = Assembly.Load(path).CreateInstance(ClassNamespace);
-            return (IAuthority)objType;
+            return (IAuthority)Assembly.Load(path).CreateInstance(ClassNamespace);
         }
         /// <summary>
         /// 后台分类管理对象
@@ -141,8 +130,6 @@ namespace BLLFactory
         public static ICategoryManager CreateCategoryManager()
         {
             string ClassNamespace = path + ".CategoryManager";
-            // Same lookup as the other methods, with the cast applied inline; a null result still
-            // passes the cast.
             return (ICategoryManager)Assembly.Load(path).CreateInstance(ClassNamespace);
         }
         /// <summary>
@@ -154,8 +141,7 @@ namespace BLLFactory
             // The class name must match the interface name without its leading "I", including the
             // mixed casing, because type lookup here is case-sensitive.
             string ClassNamespace = path + ".AptitudecolleCtionCyclostyle";
-            object objType = Assembly.Load(path).CreateInstance(ClassNamespace);
-            return (IAptitudecolleCtionCyclostyle)objType;
+            return (IAptitudecolleCtionCyclostyle)Assembly.Load(path).CreateInstance(ClassNamespace);
         }
         /// <summary>
         /// 后台栏目管理业务处理对象
@@ -164,8 +150,7 @@ namespace BLLFactory
         public static ICollectionBookCyclostyle CreateCollectionBookCyclostyle()
         {
             string ClassNamespace = path + ".CollectionBookCyclostyle";
-            object objType = Assembly.Load(path).CreateInstance(ClassNamespace);
-            return (ICollectionBookCyclostyle)objType;
+            return (ICollectionBookCyclostyle)Assembly.Load(path).CreateInstance(ClassNamespace);
         }
         /// <summary>
         /// 后台栏目管理业务处理对象
@@ -174,8 +159,7 @@ namespace BLLFactory
         public static ICollectionCyclostyle CreateCollectionCyclostyle()
         {
             string ClassNamespace = path + ".CollectionCyclostyle";
-            object objType = Assembly.Load(path).CreateInstance(ClassNamespace);
-            return (ICollectionCyclostyle)objType;
+            return (ICollectionCyclostyle)Assembly.Load(path).CreateInstance(ClassNamespace);
         }
         /// <summary>
         /// 后台文章管理业务处理对象
@@ -184,8 +168,7 @@ namespace BLLFactory
         public static INewsCollection CreateNewsCollection()
         {
             string ClassNamespace = path + ".NewsCollection";
-            object objType = Assembly.Load(path).CreateInstance(ClassNamespace);
-            return (INewsCollection)objType;
+            return (INewsCollection)Assembly.Load(path).CreateInstance(ClassNamespace);
         }
     }
 }

@@ -62,11 +62,9 @@ namespace DAL
             param.Value = BookId;
 
             // ExecuteScalar returns null when the procedure yields no row, and ToString on it
-            // would throw.
-            string count = SqlHelper.ExecuteScalar(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectCommentsCountByBookId", param).ToString();
-
-            // Parses the text form of the scalar, so the procedure must return a whole number.
-            return Convert.ToInt32(count);
+            // would throw. The text form of the scalar is parsed, so the procedure must return a
+            // whole number.
+            return Convert.ToInt32(SqlHelper.ExecuteScalar(SqlHelper.connectionString, CommandType.StoredProcedure, "Dradefen_SelectCommentsCountByBookId", param).ToString());
 
         }
 

@@ -54,9 +54,8 @@ namespace DAL
                 new SqlParameter[] { parameter });
             // Returns null when no row matches the id.
             if (!dr.Read()) return null;
-            Model.RedCategory recCategory = new Model.RedCategory(dr.GetInt32(0),
+            return new Model.RedCategory(dr.GetInt32(0),
                 dr.GetString(1),                dr.GetInt32(2));
-            return recCategory;
         }
 
         /// <summary>
