@@ -162,14 +162,14 @@ namespace BLL
         /// <summary>
         /// 根据集编号得到书的名称
         /// </summary>
-        /// <param name="VolumeId">集的编号</param>
+        /// <param name="volumeId">集的编号</param>
         /// <returns></returns>
-        public string GetBookName(int VolumeId)
+        public string GetBookName(int volumeId)
         {
             // Looks up the name of the book that owns a volume, by the volume's id.
-            global::System.Data.SqlClient.SqlParameter volumeId=new global::System.Data.SqlClient.SqlParameter("@VolumeId",global::System.Data.SqlDbType.Int);
-            volumeId.Value=VolumeId;
-            using (global::System.Data.SqlClient.SqlDataReader sdr = DBUtility.SqlHelper.ExecuteReader(DBUtility.SqlHelper.connectionString, global::System.Data.CommandType.StoredProcedure, "Dradefen_SelectBookNameByVolumeId", volumeId))
+            global::System.Data.SqlClient.SqlParameter volumeid=new global::System.Data.SqlClient.SqlParameter("@VolumeId",global::System.Data.SqlDbType.Int);
+            volumeid.Value=volumeId;
+            using (global::System.Data.SqlClient.SqlDataReader sdr = DBUtility.SqlHelper.ExecuteReader(DBUtility.SqlHelper.connectionString, global::System.Data.CommandType.StoredProcedure, "Dradefen_SelectBookNameByVolumeId", volumeid))
             {
                 // The name is column 0 of the first row; null when no volume has this id.
                 return sdr.Read() ? sdr.GetString(0) : null;

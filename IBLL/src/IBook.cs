@@ -116,9 +116,9 @@ namespace IBLL
         /// <summary>
         /// 根据集编号得到书的名称
         /// </summary>
-        /// <param name="VolumeId">集的编号</param>
+        /// <param name="volumeId">集的编号</param>
         /// <returns></returns>
-        string GetBookName(int VolumeId);
+        string GetBookName(int volumeId);
 
         /// <summary>
         /// 点击量
